@@ -66,9 +66,9 @@ namespace ZalleDor
                 Type objClassType;
 
                 // Creates the ADOX Catalog by its COM class id instead of through the interop
-                // constructor.
+                // constructor. Linux has no COM, so there the catalog of the Jet stand-in is made.
                 objClassType = Type.GetTypeFromCLSID(new Guid("00000602-0000-0010-8000-00AA006D2EA4"));
-                Catalog catalog = (Catalog)Activator.CreateInstance(objClassType);
+                Catalog catalog = ApplicationPath.IsLinux ? new Catalog() : (Catalog)Activator.CreateInstance(objClassType);
                 // Engine Type=5 asks Jet for the 4.0 database format.
                 catalog.Create("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + fileName + "; Jet OLEDB:Engine Type=5");
                 // The catalog leaves its connection open after Create. Closing it releases the new

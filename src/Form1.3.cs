@@ -399,7 +399,6 @@ namespace ZalleDor
 
         // PHF_Keys
         #region PHF_Keys
-        private bool PhoneEscCheck;
 
         /// <summary>
         /// The loop-tracking flag is cleared first and set again only for F1, so any other phone

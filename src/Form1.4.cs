@@ -643,7 +643,7 @@ namespace ZalleDor
                     // With TCP logging, the edited record is looked up again in the in-memory list
                     // by record number, and its current contents are sent over the network. If it
                     // is not found, nothing is sent.
-                    Qedit = QSOList.QSOlist.Find(delegate(VariablesQSORecord Q) { return Convert.ToInt32(Q.RecordNumber) == qRecord; });
+                    Qedit = QSOList.QSOlist.Find(delegate(VariablesQSORecord Q) { return Q.fldPrimaryKey == qRecord; });
 
                     if (Qedit != null)
                     {

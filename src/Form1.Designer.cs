@@ -127,8 +127,6 @@ namespace ZalleDor
         private ToolStripMenuItem qSOsHrRateThisPCOnlyToolStripMenuItem;
         private ToolStripMenuItem spotOnEntryDisableWhenRunningAFrequencyToolStripMenuItem;
         private ToolStripMenuItem jumpToNextSpotOnEntryDisableWhenRunningAFrequencyToolStripMenuItem;
-        private bool NeedToSaveColumnWidth = false;
-        private System.ComponentModel.IContainer components = null;
 
         #region private void txtEntrySpcNum_Enter(object sender, EventArgs e)
         private void txtEntrySpcNum_Enter(object sender, EventArgs e)

@@ -937,7 +937,7 @@ namespace ZalleDor
 #endregion
 #region ListView
  	 	 
-		public static void ListCallsInMainList(Form f, ListView l, int t)
+		public static void ListCallsInMainList(Form f, ListView l, int t = -1)
 		{
             try
             {

@@ -887,7 +887,7 @@ namespace ZalleDor
             }
         }
 
-        public static string ConvertFromHex(String qConvert, bool AddSpace)
+        public static string ConvertFromHex(String qConvert, bool AddSpace = false)
         {
             string hexValues = "";
             try

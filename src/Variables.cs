@@ -67,6 +67,11 @@ namespace ZalleDor
         public static string userTransmitterID = "0";
         public static string userPasswordStatus = "0";
         /// <summary>
+        /// The program's name and version as the ADIF header of a backup names them.
+        /// </summary>
+        public static string programName = Constants.SplashProgramName;
+        public static string VerNum = Constants.ProgramVersion;
+        /// <summary>
         /// Default station position in degrees.
         /// </summary>
         public static double userLatitude = 40.00;

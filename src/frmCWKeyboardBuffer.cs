@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+namespace ZalleDor
+{
+    // Scaffold: replaced by the form itself.
+    public partial class frmCWKeyboardBuffer : Form
+    {
+        public frmCWKeyboardBuffer(Label l) { }
+    }
+}

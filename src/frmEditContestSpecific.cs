@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+namespace ZalleDor
+{
+    // Scaffold: replaced by the form itself.
+    public partial class frmEditContestSpecific : Form
+    {
+        public frmEditContestSpecific(int primaryKey) { }
+    }
+}

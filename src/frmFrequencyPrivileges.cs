@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace ZalleDor
+{
+    // Scaffold: replaced by the form itself.
+    public partial class frmFrequencyPrivileges : Form
+    {
+    }
+}
