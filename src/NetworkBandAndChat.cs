@@ -6,6 +6,8 @@ namespace ZalleDor
     // Scaffold: replaced by the class itself.
     public class NetworkBandAndChat
     {
+        public delegate void TransactionArrived(string transactionFrom, string transaction, string data);
+        public event TransactionArrived TransactionFromServer;
         public static string ServerName = "", thisClientName = "";
         public static bool NetworkFunctionsEnabled;
         public static void LoadNetworkDisplaySettings(string path) { }
