@@ -49,9 +49,17 @@ namespace NAudio.Wave
         {
             int tenth = Math.Max(provider.WaveFormat.AverageBytesPerSecond / 10 / provider.WaveFormat.BlockAlign, 1) * provider.WaveFormat.BlockAlign;
             byte[] buffer = new byte[tenth];
-            while (play == playing && PlaybackState == PlaybackState.Playing && provider.Read(buffer, 0, tenth) > 0)
-                Thread.Sleep(100);
-            if (Finish(play)) PlaybackStopped?.Invoke(this, new StoppedEventArgs());
+            Exception error = null;
+            try
+            {
+                while (play == playing && PlaybackState == PlaybackState.Playing && provider.Read(buffer, 0, tenth) > 0)
+                    Thread.Sleep(100);
+            }
+            catch (Exception e)
+            {
+                error = e; // the real one also ends playback and hands the error to PlaybackStopped
+            }
+            if (Finish(play)) PlaybackStopped?.Invoke(this, new StoppedEventArgs(error));
         }
 
         // Only the first of Stop and the reader's end raises the event for a play.
