@@ -673,12 +673,11 @@ namespace ZalleDor
 
 
 
-                // A backspace removes the last queued character and becomes an empty string, so
-                // the check below also stops all sending.
+                // A backspace removes the last queued character; the rest is still sent.
                 if (CW.CWBuffer.Length > 0 && q == "\b")
                 {
                     CW.CWBuffer = CW.CWBuffer.Substring(0, CW.CWBuffer.Length - 1);
-                    q = "";
+                    return;
                 }
 
                 // An empty string is the stop command for local and Winkey keying; option 4 passes

@@ -106,6 +106,41 @@ namespace ZalleDor.Tests
         }
 
         [Fact]
+        public void BackspaceTakesBackTheLastQueuedCharacterAndSendingGoesOn()
+        {
+            CW.KeyingOption = 0; CW.timerOption = 3; CW.WordsPerMinute = 60; CW.keyboardSending = false;
+            Label shown = new Label();
+            StringBuilder texts = new StringBuilder();
+            // Typed while the first character is being sent, as the keyboard window's keys are.
+            shown.TextChanged += (s, e) => { if (texts.Length == 0) CW.SendBuffer("\b", shown); texts.Append(shown.Text).Append('|'); };
+            CW.SendBuffer("ABC", shown);
+            Assert.Equal("ABC|B||", texts.ToString());
+        }
+
+        [Fact]
+        public void PhoneSetupPlaysTheMessageAndSavesWhatLoadReadsBack()
+        {
+            string dir = TempSettings();
+            string wav = Path.Combine(dir, "cq.wav");
+            using (WaveFileWriter w = new WaveFileWriter(wav, new WaveFormat(8000, 16, 1)))
+                w.Write(new byte[1600], 0, 1600);
+            PhoneWaves.KeyWhilePlaying = 0; PhoneWaves.RepeatDelay = 2.5; PhoneWaves.F1String = "";
+            frmPhone f = new frmPhone();
+            f.Show();
+            ((TextBox)f.Controls.Find("txtF1", true)[0]).Text = wav;
+            ((TextBox)f.Controls.Find("txtF12", true)[0]).Text = "RI:TX;";
+            Label status = (Label)f.Controls.Find("lblStatus", true)[0];
+            ((Button)f.Controls.Find("btnPlay", true)[0]).PerformClick();
+            Assert.StartsWith("Playing", status.Text);
+            WaitFor(() => status.Text == "Player Status", "the end of the test play");
+            ((Button)f.Controls.Find("btnDone", true)[0]).PerformClick();
+
+            PhoneWaves.F1String = PhoneWaves.F12String = ""; PhoneWaves.RepeatDelay = 0;
+            PhoneWaves.LoadPhoneSettings(dir + "\\PHSettings.xml");
+            Assert.Equal(new object[] { wav, "RI:TX;", 2.5 }, new object[] { PhoneWaves.F1String, PhoneWaves.F12String, PhoneWaves.RepeatDelay });
+        }
+
+        [Fact]
         public void WinkeyOpensAndKeysTheText()
         {
             RequireSerialShim();
