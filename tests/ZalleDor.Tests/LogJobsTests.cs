@@ -85,6 +85,32 @@ namespace ZalleDor.Tests
         }
 
         [Fact]
+        public void AnEmptyCallIsRefusedWithAMessageAndNothingIsSaved()
+        {
+            int key = NewLogWithOneContact();
+            var f = new frmEditContestSpecific(key);
+            f.Show();
+            C<TextBox>(f, "txtCall").Text = " ";
+            string shown = "";
+            var t = new Timer { Interval = 300 };
+            t.Tick += (s, e) =>
+            {
+                // Closes the message box the refusal shows, so the test does not wait on it.
+                foreach (Form m in Application.OpenForms.Cast<Form>().ToList())
+                    if (m != f && m.Visible) { shown = m.Text; m.Close(); }
+            };
+            t.Start();
+            C<Button>(f, "btnSave").PerformClick();
+            t.Stop();
+            Assert.Equal("Unable to Save the Edit", shown);
+            Assert.False(f.IsDisposed);
+            f.Close();
+
+            MainWorker.OpenLogFile(MainWorker.userPathFile);
+            Assert.Equal("K5ABC", QSOList.QSOlist.Single().fldCall);
+        }
+
+        [Fact]
         public void CabrilloFileHoldsTheHeaderAndOneQsoLinePerContact()
         {
             string dir = NewFolder();
