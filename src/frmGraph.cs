@@ -63,7 +63,8 @@ namespace ZalleDor
                 Label lblBar = new Label();
                 lblBar.BackColor = Color.DodgerBlue;
                 lblBar.Height = (int)(baseline * ((double)total / QSOList.QSOlist.Count));
-                lblBar.SetBounds(i * slot + slot / 4, baseline - lblBar.Height, slot / 2, lblBar.Height);
+                int width = Math.Min(slot / 2, 30);
+                lblBar.SetBounds(i * slot + (slot - width) / 2, baseline - lblBar.Height, width, lblBar.Height);
                 pnlGraph.Controls.Add(lblBand);
                 pnlGraph.Controls.Add(lblBar);
             }
