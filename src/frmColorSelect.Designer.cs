@@ -61,7 +61,7 @@ namespace ZalleDor
             "Text Box Font"});
             this.lstItems.Location = new System.Drawing.Point(15, 15);
             this.lstItems.Name = "lstItems";
-            this.lstItems.Size = new System.Drawing.Size(300, 440);
+            this.lstItems.Size = new System.Drawing.Size(300, 335);
             this.lstItems.TabIndex = 0;
             this.lstItems.DoubleClick += new System.EventHandler(this.btnChange_Click);
             // 
@@ -87,7 +87,7 @@ namespace ZalleDor
             // 
             // btnDone
             // 
-            this.btnDone.Location = new System.Drawing.Point(391, 415);
+            this.btnDone.Location = new System.Drawing.Point(391, 310);
             this.btnDone.Name = "btnDone";
             this.btnDone.Size = new System.Drawing.Size(114, 40);
             this.btnDone.TabIndex = 3;
@@ -98,7 +98,7 @@ namespace ZalleDor
             // frmColorSelect
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.ClientSize = new System.Drawing.Size(520, 470);
+            this.ClientSize = new System.Drawing.Size(520, 365);
             this.Controls.Add(this.btnDone);
             this.Controls.Add(this.btnRestoreFonts);
             this.Controls.Add(this.btnChange);

@@ -17,7 +17,7 @@ namespace ZalleDor
 
         private void frmColorSelect_Load(object sender, EventArgs e)
         {
-            FormResize.Resize(this, 0, 0, 520, 470, true, true, "");
+            FormResize.Resize(this, 0, 0, 520, 365, true, true, "");
             lstItems.SelectedIndex = 0;
         }
 

@@ -97,7 +97,7 @@ namespace ZalleDor
             this.btnBrowse.Location = new System.Drawing.Point(511, 185);
             this.btnBrowse.Name = "btnBrowse";
             this.btnBrowse.Size = new System.Drawing.Size(114, 35);
-            this.btnBrowse.Text = "B&rowse...";
+            this.btnBrowse.Text = "&Browse...";
             this.btnBrowse.UseVisualStyleBackColor = true;
             this.btnBrowse.TabIndex = 6;
             this.btnBrowse.Click += new System.EventHandler(this.btnBrowse_Click);
