@@ -124,6 +124,7 @@ namespace ZalleDor.Tests
             Assert.True(Backup.userBackupOption);
             Assert.False(Backup.backupOnClose);
             Assert.Equal(dir + "/usb", Backup.userSelectedBackupPath);
+            Backup.userBackupOption = false; Backup.backupOnClose = true;
         }
 
         private static string HistoryLine(string call, string name)
