@@ -58,6 +58,15 @@ namespace ZalleDor
             cTelnet.newTCPdata += callback;
         }
 
+        /// <summary>
+        /// A spot relayed from another station (LAN Relay) goes to the same subscribers as one
+        /// read from the cluster.
+        /// </summary>
+        public void SpotFromNetwork(string t)
+        {
+            cTelnet.RaiseNewData(t);
+        }
+
         public void CloseTelnet()
         {
             // Thread.Abort stops the reader before the socket closes.

@@ -57,6 +57,7 @@ namespace ZalleDor
         public delegate void UpdateLogCallback(string strMessage);
         //event handler declaration
         public event UpdateLogCallback newTCPdata;
+        public void RaiseNewData(string s) { if (newTCPdata != null) newTCPdata(s); }
         
         /// <summary>
         /// Each TryParse writes its field directly, so a missing or malformed entry resets that
