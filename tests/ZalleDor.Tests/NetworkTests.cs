@@ -48,6 +48,7 @@ namespace ZalleDor.Tests
             Variables.currentBand = "40"; Variables.currentMode = "PH";
             Start("B", true);
             Wait(() => Station("B") != null);
+            Thread.Sleep(100); // the server lists a client just after it starts reading from it
         }
 
         static VariablesNetworkList Station(string name)
