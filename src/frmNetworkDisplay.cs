@@ -39,6 +39,7 @@ namespace ZalleDor
         private void StartNetwork()
         {
             if (!NetworkBandAndChat.NetworkFunctionsEnabled && !NetworkLogging.TCPNetworkLogging) return;
+            lblStatus.Text = "";
             try { NBaC.StartService(); }
             catch (Exception ex) { lblStatus.Text = "Unable to start the network server on port " + NetworkBandAndChat.NetworkPort + ": " + ex.Message; }
         }
@@ -114,7 +115,6 @@ namespace ZalleDor
                 NetworkBandAndChat.SaveNetworkDisplaySettings(MainWorker.userPathSettings + "\\" + Constants.NetworkDisplaySettingsFileName);
                 MainWorker.SaveSettings();
                 NBaC.StopService();
-                lblStatus.Text = "";
                 StartNetwork();
             }
             HideForm();

@@ -117,6 +117,22 @@ namespace ZalleDor.Tests
         }
 
         [Fact]
+        public void RelayedSpotReachesTelnetSubscribersOfLanRelayStations()
+        {
+            string xml = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(xml, "<?xml version=\"1.0\" encoding=\"UTF-8\"?>\r\n<TELNETDATASOURCE>1</TELNETDATASOURCE>");
+            MainWorker.telnetWorker.LoadTelnetSettings(xml);
+            ConcurrentQueue<string> spots = new ConcurrentQueue<string>();
+            MainWorker.telnetWorker.Subscribe(spots.Enqueue);
+            StartNetwork();
+            string spot = "DX de K1ABC:     14025.0  DL1XYZ       CQ                             1200Z";
+            stations[1].DistributeDXToOtherClients(spot);
+            Wait(() => spots.Contains(spot));
+            System.IO.File.WriteAllText(xml, "<?xml version=\"1.0\" encoding=\"UTF-8\"?>\r\n<TELNETDATASOURCE>0</TELNETDATASOURCE>");
+            MainWorker.telnetWorker.LoadTelnetSettings(xml);
+        }
+
+        [Fact]
         public void ServerAnswersCheckAndOpenToTheAskingClientOnly()
         {
             StartNetwork();
