@@ -909,7 +909,7 @@ namespace ZalleDor
                 int indexNumber = 0, partialScore = 0; byte newOneAlLocation = 0;
                 // The lookup only fills in fields that are still empty. newOneAlLocation == 1
                 // marks a match, and indexNumber then points into the country tables.
-                CountryList.CountryLookup(qso.fldCall, CountryList.countryPrefix, CountryList.countryCounter - 1, ref indexNumber, ref partialScore, ref newOneAlLocation);
+                CountryList.CountryLookup(qso.fldCall, CountryList.countryPrefix, CountryList.countryCounter, ref indexNumber, ref partialScore, ref newOneAlLocation);
                 if (newOneAlLocation == 1)
                 {
                     if (qso.fldContinent == null || qso.fldContinent.Length == 0) qso.fldContinent = CountryList.countryContinent[indexNumber];

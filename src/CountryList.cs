@@ -31,9 +31,11 @@ namespace ZalleDor
         /// </summary>
         public static void OpenCountryListFile(string filePath)
         {
-            // Only countryCounter is reset. countryCounterUnique and the exact-match flags keep
-            // their old values, and countryNameUnique has already been shrunk by any earlier load.
+            // A reload starts from empty tables; the unique-name list was shrunk by the last load.
             countryCounter = 0;
+            countryCounterUnique = 0;
+            countryNameUnique = new string[countryName.Length];
+            Array.Clear(countryExactMatchRequired, 0, countryExactMatchRequired.Length);
             try
             {
                 var lines = FileFunctions.ReadAsciiFile(filePath, true);
@@ -47,8 +49,6 @@ namespace ZalleDor
                             if (d[0].Substring(0, 1) == "=")
                             {
                                 d[0] = d[0].Substring(1);
-                                // The flag is only ever set to true, never cleared, so a slot
-                                // reused by a later load can keep an older true.
                                 countryExactMatchRequired[countryCounter] = true;
                             }
                         }
