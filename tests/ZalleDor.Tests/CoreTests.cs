@@ -31,7 +31,8 @@ namespace ZalleDor.Tests
         public void AdifExportThenImportGivesTheContactBack()
         {
             string dir = TempDir();
-            File.Copy(Path.Combine(AppDir, "SubModeList.txt"), Path.Combine(dir, "SubModeList.txt"));
+            // Where the exporter looks, joined as the program joins it (a missing file would be downloaded).
+            File.Copy(Path.Combine(AppDir, "SubModeList.txt"), dir + "\\SubModeList.txt");
             LoadCountries();
             QSOList.QSOlist.Clear();
             QSOList.QSOlist.Add(new VariablesQSORecord { fldCall = "DL1ABC", fldDateStr = "2026/03/07", fldTimeOnStr = "01:30:00",
@@ -44,7 +45,7 @@ namespace ZalleDor.Tests
             foreach (string field in new[] { "<Call:6>DL1ABC", "<QSO_Date:8>20260307", "<Time_On:6>013000", "<Band:3>20M", "<DXCC:3>230", "<Mode:3>SSB", "<Submode:3>USB", "<SRX:3>007" })
                 Assert.Contains(field, text);
 
-            MainWorker.userPathFile = Path.Combine(dir, "LogData.mdb");
+            MainWorker.userPathFile = dir + "\\LogData.mdb";
             MainWorker.CreateNewAccessDatabase(MainWorker.userPathFile);
             AccessDatabaseManager.OpenAccessPersistentConnection(MainWorker.userPathFile);
             ADIF.ImportADIFFile(adi, new ProgressBar());

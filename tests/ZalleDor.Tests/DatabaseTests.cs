@@ -13,7 +13,7 @@ namespace ZalleDor.Tests
             string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(dir);
             MainWorker.userPathSettings = MainWorker.userPathShared = dir;
-            MainWorker.userPathFile = Path.Combine(dir, "LogData.mdb");
+            MainWorker.userPathFile = dir + "\\LogData.mdb";   // joined as MainWorker joins it
             NetworkLogging.TCPNetworkLogging = false;
             MainWorker.CreateNewAccessDatabase(MainWorker.userPathFile);
             AccessDatabaseManager.OpenAccessPersistentConnection(MainWorker.userPathFile);
