@@ -126,18 +126,19 @@ namespace ZalleDor
             //code to populate the country listview with all country file items
             l.Items.Clear();
             // Record number goes in the first column (qindex + 1, so display starts at 1), and
-            // these seven values fill the rest. The Hdg and Miles headers have no matching values
-            // here.
-            String[] qArray = new String[7];
+            // these nine values fill the rest, one per header.
+            String[] qArray = new String[9];
             for (int qindex = 0; qindex < countryCounter; qindex++)
             {
                 qArray[0] = countryPrefix[qindex];
                 qArray[1] = countryName[qindex];
                 qArray[2] = countryContinent[qindex];
-                qArray[3] = countryLongitude[qindex].ToString();
-                qArray[4] = countryLatitude[qindex].ToString();
-                qArray[5] = countryITUZone[qindex];
-                qArray[6] = countryCQZone[qindex];
+                qArray[3] = MainWorker.CalculateBearing(countryLatitude[qindex], countryLongitude[qindex], Variables.userLatitude, Variables.userLongitude).ToString("N0");
+                qArray[4] = MainWorker.CalculateDistance(countryLatitude[qindex], countryLongitude[qindex], Variables.userLatitude, Variables.userLongitude).ToString("N0");
+                qArray[5] = countryLongitude[qindex].ToString();
+                qArray[6] = countryLatitude[qindex].ToString();
+                qArray[7] = countryITUZone[qindex];
+                qArray[8] = countryCQZone[qindex];
                 ListviewManager.AddItem(l, Convert.ToString(qindex + 1), qArray);
             }
         }
