@@ -47,7 +47,6 @@ namespace ZalleDor
             this.Controls.Add(this.rtbSCP);
             this.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.Name = "frmSCP";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Super Check Partial";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmSCP_FormClosed);
             this.Load += new System.EventHandler(this.frmSCP_Load);
