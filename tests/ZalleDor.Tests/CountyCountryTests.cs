@@ -36,6 +36,9 @@ namespace ZalleDor.Tests
         {
             string path = Path.Combine(dir, "arrlpre3.txt");
             File.WriteAllLines(path, new[] { "DL,Germany,EU,-10.00,51.00,*,28,14", "K,United States,NA,97.00,38.00,*,7,4", "W,United States,NA,97.00,38.00,,7,4" });
+            // A load keeps the shrunk unique-name array of an earlier load; start it afresh.
+            CountryList.countryCounterUnique = 0;
+            CountryList.countryNameUnique = new string[30000];
             CountryList.OpenCountryListFile(path);
         }
     }
