@@ -291,6 +291,7 @@ namespace ZalleDor
 
                 SubscribeCWSendingComplete();// in frmMainCW, Hamlib gives a WTF? signal when it completes sending,  this 
                 //is to prevent that because it's logical to assume a WTF? means completion.
+                DXFiltering.CompletedClicking += CompletedBandMapClicking;
 
                 //only start telnet if telnet is activated, this also sets the form and options up properly.
                 MainWorker.telnetWorker.StartDXSpottingFormInvisibly();  //Changed from .Enabled()  in order to open Tabs dynamically on flip from cluster to non cluster

@@ -858,6 +858,24 @@ namespace ZalleDor
         }
 
 
+        private void SubscribeCWSendingComplete()
+        {
+            CW.CompletedSending += new CW.SendingComplete(CWSendingComplete);
+        }
+
+        /// <summary>
+        /// When a keyed buffer is complete, the F1 repeat starts its delay again, as
+        /// tmrWinkeyStatus_Tick does for the Winkey.
+        /// </summary>
+        private void CWSendingComplete()
+        {
+            if (CW.RepeatOn)
+            {
+                LooptimerDelay.Interval = System.Convert.ToInt32(CW.RepeatDelay * 1000d);
+                FormFunctions.SetTimerEnableSafe(this, LooptimerDelay, true);
+            }
+        }
+
         private void tmrTCPCheckRequest_Tick(object sender, EventArgs e)
         {
             // Only a networked client polls the server; a server or a standalone station does

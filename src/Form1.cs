@@ -16,6 +16,9 @@ namespace ZalleDor
         #region MY CLASS IMPLEMENTATIONS
 
         RigInterface RFI = new RigInterface();
+        NetworkBandAndChat NBaC;
+        frmNetworkDisplay formNetworkDisplay;
+        frmRigInterface formRigInterface;
 
         #endregion MY CLASS IMPLEMENTATIONS
 
@@ -514,6 +517,23 @@ namespace ZalleDor
             }
         }
 
+        private void SubscribeNetworkBandAndChat(NetworkBandAndChat nbac)
+        {
+            nbac.TransactionFromServer += new NetworkBandAndChat.TransactionArrived(NetworkTransactionFromServer);
+        }
+
+        /// <summary>
+        /// Warns once per band that another station of the network is on this band. The caller
+        /// runs on the rig-poll thread, so the label is written through FormFunctions.
+        /// </summary>
+        private void BandOverlapAlert(string stationName)
+        {
+            if (LastBandOverlapAlert == Variables.currentBand) return;
+            LastBandOverlapAlert = Variables.currentBand;
+            FormFunctions.SetTextToControl(this, lblDialogue, "Band overlap!  " + stationName + " is also operating on " + Variables.currentBand + ".", 0, true);
+            FormFunctions.SetNewControlColor(this, lblDialogue, Color.Black, Color.Yellow);
+        }
+
         private void TCPNetworkListCalls()
         {
             FormFunctions.SetTimerEnableSafe(this, fileTimer, false);
@@ -527,6 +547,27 @@ namespace ZalleDor
         #endregion TCP NETWORKING
 
         #region RIG/BAND SUPPORT
+
+        private void SubscribeRigInterface(RigInterface RFI)
+        {
+            RFI.FrequencyData += new RigInterface.FrequencyUpdate(SetTextRig);
+        }
+
+        /// <summary>
+        /// A click in the band map, the large DX form or the spot list has tuned the rig and set
+        /// the band and mode; the form follows them here. The rig is not sent to the band's default
+        /// frequency, which would undo the tuning.
+        /// </summary>
+        private void CompletedBandMapClicking()
+        {
+            bool changeRig = RigInterface.ChangeRigWhenChangingBandFromSoftware;
+            RigInterface.ChangeRigWhenChangingBandFromSoftware = false;
+            mnuBandChangeActions();
+            RigInterface.ChangeRigWhenChangingBandFromSoftware = changeRig;
+            mnuBandCheckOnStartup();
+            mnuModeChangeActions();
+            mnuModeCheckOnStartup();
+        }
 
         /// <summary>
         /// Updates the entry fields from the radio. The band and mode change actions run only when
