@@ -49,7 +49,13 @@ namespace ZalleDor
         public static SystemTime GetSystemTime()
         {
             SystemTime updatedTime = new SystemTime();
-            Win32GetSystemTime(ref updatedTime);
+            if (ApplicationPath.IsLinux)
+            {
+                DateTime n = DateTime.UtcNow;
+                updatedTime.Year = (ushort)n.Year; updatedTime.Month = (ushort)n.Month; updatedTime.Day = (ushort)n.Day;
+                updatedTime.Hour = (ushort)n.Hour; updatedTime.Minute = (ushort)n.Minute; updatedTime.Second = (ushort)n.Second;
+            }
+            else Win32GetSystemTime(ref updatedTime);
             return updatedTime;
         }
 
