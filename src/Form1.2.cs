@@ -275,10 +275,11 @@ namespace ZalleDor
                 // flashing on screen.
                 formNetworkDisplay.Opacity = 0;
                 formNetworkDisplay.Show();
+                // Set before Hide: on Mono a change of ShowInTaskbar maps a hidden window again.
+                formNetworkDisplay.ShowInTaskbar = true;
                 formNetworkDisplay.Hide();
                 // Opacity takes values from 0 to 1, so 100 means fully opaque.
                 formNetworkDisplay.Opacity = 100;
-                formNetworkDisplay.ShowInTaskbar = true;
                 SubscribeNetworkBandAndChat(NBaC);
                 if (NetworkBandAndChat.NetworkFunctionsEnabled) //that the server is on and connected from the client
                 {

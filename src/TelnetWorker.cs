@@ -122,10 +122,11 @@ namespace ZalleDor
 			fdx.ShowInTaskbar = false;
 			fdx.Opacity = 0.00;
 			fdx.Show();
+			// Set before Hide: on Mono a change of ShowInTaskbar maps a hidden window again.
+			fdx.ShowInTaskbar = true;
 			fdx.Hide();
 			// Opacity is clamped to 1.0, so this value makes the form fully opaque.
 			fdx.Opacity = 100.00;
-			fdx.ShowInTaskbar = true;
 		}
         public bool TelnetEnabled()
         {
