@@ -1,0 +1,215 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+using ZalleDor;
+
+namespace ZalleDor.Tests
+{
+    /// <summary>
+    /// The main window as Program starts it, under Xvfb, with HOME in a fresh folder. A timer
+    /// answers every modal window the program opens (logo, splash, message boxes).
+    /// </summary>
+    public class MainWindowTests
+    {
+        static Func<Form, DialogResult> answer = f => DialogResult.OK;
+
+        static void WithMainWindow(Action<Form1> body)
+        {
+            Exception error = null;
+            var thread = new Thread(() =>
+            {
+                try
+                {
+                    string home = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+                    string settings = home + "/My Documents/Telvalin/FENVIDEX Software/AR-QSO-Party-OutOfState";
+                    Directory.CreateDirectory(settings);
+                    Environment.SetEnvironmentVariable("HOME", home);
+                    var prefs = new UserPreferencesGeneric();
+                    prefs.UpdateUserPreferences("UserBand", "20");
+                    prefs.UpdateUserPreferences("UserMode", "CW");
+                    prefs.UpdateUserPreferences("UserCall", "N0CALL");
+                    prefs.UpdateUserPreferences("UserPathFile", settings + "\\LogData.mdb");
+                    prefs.UpdateUserPreferences("ShowSettingsForm", "False");
+                    prefs.SaveSettingsFile(settings + "\\Settings.xml");
+                    File.WriteAllText(settings + "/county2.txt", "ARPulaski,PUL\r\nARBenton,BEN\r\nARWashington,WAS\r\n");
+                    QSOList.QSOlist.Clear();
+
+                    var closer = new System.Windows.Forms.Timer { Interval = 100 };
+                    closer.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms)
+                            if (f.Modal && f.Visible) { f.DialogResult = answer(f); break; }
+                    };
+                    closer.Start();
+                    var form = new Form1();
+                    form.Show();
+                    Pump(10000, () => !Field<System.Windows.Forms.Timer>(form, "tmrOnStartAfterLoad").Enabled);
+                    Pump(500);
+                    body(form);
+                    if (!form.IsDisposed) form.Close();
+                    closer.Stop();
+                }
+                catch (Exception ex) { error = ex; }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            answer = f => DialogResult.OK;
+            if (error != null) throw new Exception("In the main window", error);
+        }
+
+        /// <summary>
+        /// Mono posts WinForms completions through a control of the first UI thread of the process;
+        /// each test has its own thread, so the background save reports back through the form.
+        /// </summary>
+        class FormContext : SynchronizationContext
+        {
+            readonly Control form;
+            public FormContext(Control form) { this.form = form; }
+            public override void Post(SendOrPostCallback d, object state) => form.BeginInvoke(d, state);
+            public override void Send(SendOrPostCallback d, object state) => form.Invoke(d, state);
+        }
+
+        static void Pump(int ms, Func<bool> until = null)
+        {
+            var watch = Stopwatch.StartNew();
+            while (watch.ElapsedMilliseconds < ms && (until == null || !until()))
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        static T Field<T>(Form1 f, string name) => (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+
+        static T Get<T>(Form1 f, string name) where T : Control => (T)f.Controls[name];
+
+        static System.Collections.Generic.IEnumerable<ToolStripMenuItem> MenuItems(ToolStripItemCollection items) =>
+            items.OfType<ToolStripMenuItem>().SelectMany(i => new[] { i }.Concat(MenuItems(i.DropDownItems)));
+
+        static string Text(Form1 f, string name) => f.Controls[name].Text;
+
+        /// <summary>Fills the entry boxes and presses Enter in the call box, as the operator does.</summary>
+        static void Enter(Form1 f, string call, string county)
+        {
+            Get<TextBox>(f, "txtEntryCall").Text = call;
+            Get<TextBox>(f, "txtEntryRSTR").Text = "599";
+            Get<TextBox>(f, "txtEntryRSTS").Text = "599";
+            Get<TextBox>(f, "txtEntryCountyR").Text = county;
+            SynchronizationContext.SetSynchronizationContext(new FormContext(f));
+            Key(Get<TextBox>(f, "txtEntryCall"), '\r');
+            var worker = Field<System.ComponentModel.BackgroundWorker>(f, "backgroundWorker1");
+            Pump(5000, () => !worker.IsBusy && !f.accessingDatabase);
+        }
+
+        static void Key(Control c, char k) =>
+            typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new KeyPressEventArgs(k) });
+
+        static int InLog(string call)
+        {
+            VariablesQSORecord q = QSOList.QSOlist.FindLast(r => r.fldCall == call);
+            return MainWorker.DetermineLastIndexNumberEntered(MainWorker.userPathFile, call, q.fldDateStr, q.fldTimeOnStr);
+        }
+
+        [Fact]
+        public void LogsContactEndToEnd()
+        {
+            WithMainWindow(f =>
+            {
+                Key(Get<TextBox>(f, "txtEntryCall"), '\r');
+                Assert.StartsWith("Please type a call sign before pressing enter.", Text(f, "lblDialogue"));
+                Assert.Empty(QSOList.QSOlist);
+
+                Enter(f, "K5ABC", "PUL");
+                VariablesQSORecord first = QSOList.QSOlist.Single();
+                Assert.Equal("Pulaski", first.fldCountyR);
+                Assert.Equal(first.fldPrimaryKey, InLog("K5ABC"));
+                ListViewItem row = Get<ListView>(f, "listView1").Items.Cast<ListViewItem>().Single();
+                Assert.Equal("K5ABC", row.SubItems[4].Text);
+                Assert.Equal(new[] { "1", "2", "1", "2", "3", "1" }, new[] { "lblQSO1", "lblQSO2", "lblQSO3", "lblQSOPoints", "lblQSO20", "lblQSO60" }.Select(n => Text(f, n)));
+                Assert.Equal("", Text(f, "txtEntryCall"));
+
+                Enter(f, "W5XYZ", "BEN");
+                Assert.Equal(first.fldPrimaryKey + 1, InLog("W5XYZ"));
+                Assert.Equal("8", Text(f, "lblQSOPoints"));
+            });
+        }
+
+        [Fact]
+        public void BandAndModeMenus()
+        {
+            WithMainWindow(f =>
+            {
+                ToolStripMenuItem Item(string n) => MenuItems(f.MainMenuStrip.Items).Single(i => i.Name == n);
+                Assert.True(Item("mnuBand20").Checked);
+                Item("mnuBand40").PerformClick();
+                Item("mnuModePH").PerformClick();
+                Assert.Equal(new[] { "40", "PH" }, new[] { Text(f, "lblBand"), Text(f, "lblMode") });
+                Assert.Equal(new[] { false, true, false, true }, new[] { "mnuBand20", "mnuBand40", "mnuModeCW", "mnuModePH" }.Select(n => Item(n).Checked));
+                Enter(f, "K5ABC", "PUL");
+                VariablesQSORecord q = QSOList.QSOlist.Single();
+                Assert.Equal(new[] { "40", "PH" }, new[] { q.fldBand, q.fldModeContest });
+                Assert.Equal("1", Text(f, "lblQSO2"));
+            });
+        }
+
+        [Fact]
+        public void FlagsDuplicate()
+        {
+            WithMainWindow(f =>
+            {
+                Enter(f, "K5ABC", "PUL");
+                Enter(f, "K5ABC", "PUL");
+                Assert.StartsWith("Duplicate!  K5ABC at ", Text(f, "lblDialogue"));
+                Assert.Equal(System.Drawing.Color.Red, f.Controls["lblDialogue"].BackColor);
+                Assert.Single(QSOList.QSOlist);
+                Assert.Equal("1", Text(f, "lblQSO1"));
+            });
+        }
+
+        [Fact]
+        public void DeletesSelectedContact()
+        {
+            WithMainWindow(f =>
+            {
+                Enter(f, "K5ABC", "PUL");
+                Enter(f, "W5XYZ", "BEN");
+                ListView list = Get<ListView>(f, "listView1");
+                list.Items.Cast<ListViewItem>().Single(r => r.SubItems[4].Text == "K5ABC").Selected = true;
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { EventArgs.Empty });
+                Button delete = Get<Button>(f, "btnDelete");
+                Assert.True(delete.Visible);
+                answer = m => m.Text == "Confirm Delete." ? DialogResult.Yes : DialogResult.No;
+                delete.PerformClick();
+                Assert.Equal("W5XYZ", QSOList.QSOlist.Single().fldCall);
+                Assert.Equal("W5XYZ", list.Items.Cast<ListViewItem>().Single().SubItems[4].Text);
+                Assert.Equal("1", Text(f, "lblQSO1"));
+            });
+        }
+
+        [Fact]
+        public void UnregisteredCopyEndsAfterThirtyContacts()
+        {
+            WithMainWindow(f =>
+            {
+                var shown = new System.Collections.Generic.List<string>();
+                answer = m => { shown.Add(m.GetType().Name); return DialogResult.OK; };
+                string[] counties = { "PUL", "BEN", "WAS" };
+                for (int i = 0; i < 30; i++) Enter(f, "K5" + (char)('A' + i / 26) + (char)('A' + i % 26), counties[i % 3]);
+                Assert.Equal(30, QSOList.QSOlist.Count);
+                Assert.DoesNotContain("frmSplash", shown);
+                Assert.False(f.IsDisposed);
+
+                Enter(f, "W5ZZ", "PUL");
+                Assert.Contains("frmSplash", shown);
+                Assert.True(f.IsDisposed);
+                Assert.NotEqual("9.5", Variables.userPasswordStatus);
+            });
+        }
+    }
+}
