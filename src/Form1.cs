@@ -523,8 +523,8 @@ namespace ZalleDor
         }
 
         /// <summary>
-        /// Warns once per band that another station of the network is on this band. The caller
-        /// runs on the rig-poll thread, so the label is written through FormFunctions.
+        /// Warns once per band that another station of the network is on this band. The caller can
+        /// run on the rig-poll thread, so the label is written through FormFunctions.
         /// </summary>
         private void BandOverlapAlert(string stationName)
         {
