@@ -275,10 +275,11 @@ namespace ZalleDor
                 // flashing on screen.
                 formNetworkDisplay.Opacity = 0;
                 formNetworkDisplay.Show();
+                // Set before Hide: on Mono a change of ShowInTaskbar maps a hidden window again.
+                formNetworkDisplay.ShowInTaskbar = true;
                 formNetworkDisplay.Hide();
                 // Opacity takes values from 0 to 1, so 100 means fully opaque.
                 formNetworkDisplay.Opacity = 100;
-                formNetworkDisplay.ShowInTaskbar = true;
                 SubscribeNetworkBandAndChat(NBaC);
                 if (NetworkBandAndChat.NetworkFunctionsEnabled) //that the server is on and connected from the client
                 {
@@ -291,6 +292,7 @@ namespace ZalleDor
 
                 SubscribeCWSendingComplete();// in frmMainCW, Hamlib gives a WTF? signal when it completes sending,  this 
                 //is to prevent that because it's logical to assume a WTF? means completion.
+                DXFiltering.CompletedClicking += CompletedBandMapClicking;
 
                 //only start telnet if telnet is activated, this also sets the form and options up properly.
                 MainWorker.telnetWorker.StartDXSpottingFormInvisibly();  //Changed from .Enabled()  in order to open Tabs dynamically on flip from cluster to non cluster
