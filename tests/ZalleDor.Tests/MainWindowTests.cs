@@ -53,6 +53,11 @@ namespace ZalleDor.Tests
                     body(form);
                     if (!form.IsDisposed) form.Close();
                     closer.Stop();
+                    // A closed window must not take the program's static events in later tests.
+                    var telnet = (clsTelnet)typeof(TelnetWorker).GetField("cTelnet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(MainWorker.telnetWorker);
+                    telnet.newTCPdata -= (clsTelnet.UpdateLogCallback)Delegate.CreateDelegate(typeof(clsTelnet.UpdateLogCallback), form, "TCPDataHasArrived");
+                    CW.CompletedSending -= (CW.SendingComplete)Delegate.CreateDelegate(typeof(CW.SendingComplete), form, "CWSendingComplete");
+                    DXFiltering.CompletedClicking -= (DXFiltering.ClickComplete)Delegate.CreateDelegate(typeof(DXFiltering.ClickComplete), form, "CompletedBandMapClicking");
                 }
                 catch (Exception ex) { error = ex; }
             });
