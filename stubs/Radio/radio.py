@@ -1,12 +1,13 @@
 #!/usr/bin/env python3
 # Stand-in for a radio on a serial CAT port, for RigInterface without a rig. It opens a pty, links
-# it as the path given (e.g. /dev/ttyUSB9, which Mono's SerialPort.GetPortNames lists) or prints its
-# own path, and keeps VFO A/B frequencies, the current VFO and a mode.
+# it as PREFIX<n> for the first free n from 90 (e.g. /dev/ttyUSB90, which Mono's
+# SerialPort.GetPortNames lists), prints that path (or the pty's own) and keeps VFO A/B
+# frequencies, the current VFO and a mode.
 # Kenwood/Elecraft text: answers FA; FB; MD; IF; and takes FA<Hz>; FB<Hz>; MD<n>;.
 # Icom CI-V (address 64 unless --addr): echoes each frame as the CI-V bus does, answers 03 and 04,
 # takes 05 (and 735's 00) frequency and 06 mode, replying FB.
 # After every set it prints "<VFO A Hz> <VFO B Hz> <mode>" on stdout. It ends when stdin closes.
-# Usage: radio.py [--link PATH] [--freq HZ] [--mode CW] [--vfo A|B] [--addr 64]
+# Usage: radio.py [--link /dev/ttyUSB] [--freq HZ] [--mode CW] [--vfo A|B] [--addr 64]
 import argparse, os, pty, select, sys, tty
 
 ap = argparse.ArgumentParser()
@@ -22,8 +23,12 @@ cur, mode, addr = a.vfo.upper(), a.mode, int(a.addr, 16)
 master, slave = pty.openpty()
 tty.setraw(slave)
 path = os.ttyname(slave)
+link = None
 if a.link:
-    os.symlink(path, a.link); path = a.link
+    n = 90
+    while os.path.lexists(a.link + str(n)): n += 1
+    link = a.link + str(n)
+    os.symlink(path, link); path = link
 print(path, flush=True)
 
 def state():
@@ -77,4 +82,4 @@ while True:
             cmd, buf = buf[:end].decode('latin-1').strip(), buf[end + 1:]
             out = kenwood(cmd)
             if out: os.write(master, out.encode())
-if a.link: os.remove(a.link)
+if link: os.remove(link)

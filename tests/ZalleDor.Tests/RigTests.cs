@@ -49,18 +49,19 @@ namespace ZalleDor.Tests
                 RigInterface.powerOption = "RTS";
                 RigInterface.ModeFromFrequency = RigInterface.DoubleCheckData = RigInterface.AddOffsetToFreqChange = false;
                 RigInterface.DontSendModeCommandForFrequencyChange = RigInterface.DontSendCWCommandIfAlreadyOnMode = false;
-                RigInterface.ShowUSBorLSB = false;
+                RigInterface.ShowUSBorLSB = RigInterface.ChangeRigWhenChangingBandFromSoftware = false;
+                RigInterface.RigName = "None";
                 RigInterface.ImmediatelySendCommand = true;
                 RigInterface.ReturnMode = RigInterface.ReturnFrequency = true;
 
                 string port = "";
                 if (rigName != "Flex API")
                 {
-                    port = "/dev/ttyUSB" + new Random().Next(60, 99);
-                    var psi = new ProcessStartInfo("python3", "\"" + Path.Combine(Root(), "stubs", "Radio", "radio.py") + "\" --link " + port + " " + radioArgs)
+                    var psi = new ProcessStartInfo("python3", "\"" + Path.Combine(Root(), "stubs", "Radio", "radio.py") + "\" --link /dev/ttyUSB " + radioArgs)
                     { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true };
                     Radio = Process.Start(psi);
-                    Assert.Equal(port, Radio.StandardOutput.ReadLine());
+                    port = Radio.StandardOutput.ReadLine();
+                    Assert.True(port != null, "The stand-in radio did not start (it needs python3 and the right to link /dev/ttyUSB<n>).");
                     try { using (var p = new SerialPort(port)) p.Open(); }
                     catch (IOException e)
                     {
