@@ -66,7 +66,7 @@ namespace ZalleDor.Tests
                     catch (IOException e)
                     {
                         throw new Exception("Mono's SerialPort cannot open the stand-in radio's pty (" + e.Message + "). Build the shim and preload it: " +
-                            "gcc -shared -fPIC -o /tmp/ptyshim.so stubs/SerialShim/ptyshim.c -ldl; export LD_PRELOAD=/tmp/ptyshim.so", e);
+                            "sh stubs/SerialShim/build.sh /tmp/serialshim.so && export LD_PRELOAD=/tmp/serialshim.so", e);
                     }
                 }
 
