@@ -18,10 +18,29 @@ namespace ZalleDor.Tests
     {
         static Func<Form, DialogResult> answer = f => DialogResult.OK;
 
+        /// <summary>
+        /// One UI thread for every window of the test run, as the program has one: forms the
+        /// program keeps in statics (the DX spotting form) stay reachable after a test.
+        /// </summary>
+        static Control ui;
+
+        static void OnUIThread(Action a)
+        {
+            if (ui == null)
+            {
+                var ready = new ManualResetEvent(false);
+                var thread = new Thread(() => { ui = new Control(); ui.Handle.ToInt64(); ready.Set(); Application.Run(); }) { IsBackground = true };
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.Start();
+                ready.WaitOne();
+            }
+            ui.Invoke(a);
+        }
+
         static void WithMainWindow(Action<Form1> body)
         {
             Exception error = null;
-            var thread = new Thread(() =>
+            OnUIThread(() =>
             {
                 try
                 {
@@ -61,9 +80,6 @@ namespace ZalleDor.Tests
                 }
                 catch (Exception ex) { error = ex; }
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
             answer = f => DialogResult.OK;
             if (error != null) throw new Exception("In the main window", error);
         }
