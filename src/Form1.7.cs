@@ -864,11 +864,17 @@ namespace ZalleDor
         }
 
         /// <summary>
-        /// When a keyed buffer is complete, the F1 repeat starts its delay again, as
-        /// tmrWinkeyStatus_Tick does for the Winkey.
+        /// When a keyed buffer is complete, a "!" in it logs the contact (as
+        /// CheckForWinkeyEntryCharacter does for the Winkey), and the F1 repeat starts its delay
+        /// again, as tmrWinkeyStatus_Tick does for the Winkey.
         /// </summary>
         private void CWSendingComplete()
         {
+            if (CW.NeedToEnterContact)
+            {
+                CW.NeedToEnterContact = false;
+                LogTheContact();
+            }
             if (CW.RepeatOn)
             {
                 LooptimerDelay.Interval = System.Convert.ToInt32(CW.RepeatDelay * 1000d);

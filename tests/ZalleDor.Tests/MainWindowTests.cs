@@ -162,6 +162,26 @@ namespace ZalleDor.Tests
         }
 
         [Fact]
+        public void CWMessageWithEnterMarkLogsTheContactWhenSent()
+        {
+            WithMainWindow(f =>
+            {
+                CW.KeyingOption = 0;
+                CW.WordsPerMinute = 60;
+                Get<TextBox>(f, "txtEntryCall").Text = "K5ABC";
+                Get<TextBox>(f, "txtEntryRSTR").Text = "599";
+                Get<TextBox>(f, "txtEntryRSTS").Text = "599";
+                Get<TextBox>(f, "txtEntryCountyR").Text = "PUL";
+                SynchronizationContext.SetSynchronizationContext(new FormContext(f));
+                CW.SendBuffer("TU!", f.Controls["lblSmallDialogue"]);
+                var worker = Field<System.ComponentModel.BackgroundWorker>(f, "backgroundWorker1");
+                Pump(5000, () => !worker.IsBusy && !f.accessingDatabase);
+                Assert.Equal("K5ABC", QSOList.QSOlist.Single().fldCall);
+                Assert.False(CW.NeedToEnterContact);
+            });
+        }
+
+        [Fact]
         public void BandAndModeMenus()
         {
             WithMainWindow(f =>
