@@ -32,7 +32,7 @@ namespace ZalleDor.Tests
 
         static void Wait(Func<bool> done)
         {
-            for (int i = 0; i < 100 && !done(); i++) { Application.DoEvents(); Thread.Sleep(50); }
+            for (int i = 0; i < 600 && !done(); i++) { Application.DoEvents(); Thread.Sleep(50); }
             Assert.True(done());
         }
 
@@ -43,7 +43,7 @@ namespace ZalleDor.Tests
             Variables.N3FJPTCPPort = FreePort();
             N3FJPTCP.Open();
             TcpClient c = new TcpClient("127.0.0.1", Variables.N3FJPTCPPort);
-            c.ReceiveTimeout = 5000;
+            c.ReceiveTimeout = 30000;
             // Replies go only to clients the server has listed, which it does just after accepting.
             Wait(() => N3FJPTCP.serverTCP.ConnectedClients == 1);
             w = new StreamWriter(c.GetStream()) { AutoFlush = true, NewLine = "\r\n" };

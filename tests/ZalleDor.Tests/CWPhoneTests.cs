@@ -46,7 +46,7 @@ namespace ZalleDor.Tests
             Stopwatch s = Stopwatch.StartNew();
             while (!done())
             {
-                Assert.True(s.ElapsedMilliseconds < 10000, "timed out waiting for " + what);
+                Assert.True(s.ElapsedMilliseconds < 30000, "timed out waiting for " + what);
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(5);
             }

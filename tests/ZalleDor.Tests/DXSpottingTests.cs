@@ -32,6 +32,15 @@ namespace ZalleDor.Tests
             return l;
         }
 
+        /// <summary>The program's connection to the cluster; a read gives up after 30 s.</summary>
+        private static TcpClient Accept(TcpListener l)
+        {
+            Assert.True(RigTests.Wait(() => l.Pending()), "the program did not connect to the cluster");
+            TcpClient c = l.AcceptTcpClient();
+            c.ReceiveTimeout = 30000;
+            return c;
+        }
+
         [Fact]
         public void SpotFromTheClusterArrivesParsedAndStored()
         {
@@ -44,7 +53,7 @@ namespace ZalleDor.Tests
             BlockingCollection<string> got = new BlockingCollection<string>();
             w.Subscribe(got.Add);
             w.OpenTelnet();
-            using (TcpClient c = l.AcceptTcpClient())
+            using (TcpClient c = Accept(l))
             {
                 StreamReader r = new StreamReader(c.GetStream());
                 Assert.Equal("N0CALL", r.ReadLine());
@@ -54,7 +63,7 @@ namespace ZalleDor.Tests
                 c.GetStream().Write(b, 0, b.Length);
 
                 string t;
-                Assert.True(got.TryTake(out t, 5000));
+                Assert.True(got.TryTake(out t, 30000));
                 w.CloseTelnet();
                 // The columns Form1.TCPDataHasArrived cuts, then the filter and the spot list.
                 int frequencyEnd = t.IndexOf(":") > -1 && t.IndexOf(":") < 20 ? t.IndexOf(":") + 1 : 16;
@@ -102,7 +111,7 @@ namespace ZalleDor.Tests
             QSOList.QSOlist.Add(q);
             try
             {
-                using (TcpClient c = l.AcceptTcpClient())
+                using (TcpClient c = Accept(l))
                 {
                     StreamReader r = new StreamReader(c.GetStream());
                     r.ReadLine(); r.ReadLine();

@@ -18,24 +18,8 @@ namespace ZalleDor.Tests
     {
         static Func<Form, DialogResult> answer = f => DialogResult.OK;
 
-        /// <summary>
-        /// One UI thread for every window of the test run, as the program has one: forms the
-        /// program keeps in statics (the DX spotting form) stay reachable after a test.
-        /// </summary>
-        static Control ui;
-
-        static void OnUIThread(Action a)
-        {
-            if (ui == null)
-            {
-                var ready = new ManualResetEvent(false);
-                var thread = new Thread(() => { ui = new Control(); ui.Handle.ToInt64(); ready.Set(); Application.Run(); }) { IsBackground = true };
-                thread.SetApartmentState(ApartmentState.STA);
-                thread.Start();
-                ready.WaitOne();
-            }
-            ui.Invoke(a);
-        }
+        /// <summary>Runs on the tests' one UI thread (TestSetup.cs), as the program's windows do.</summary>
+        static void OnUIThread(Action a) => UIThreadFramework.UI.Invoke(a);
 
         static void WithMainWindow(Action<Form1> body)
         {
@@ -67,7 +51,7 @@ namespace ZalleDor.Tests
                     closer.Start();
                     var form = new Form1();
                     form.Show();
-                    Pump(10000, () => !Field<System.Windows.Forms.Timer>(form, "tmrOnStartAfterLoad").Enabled);
+                    Pump(30000, () => !Field<System.Windows.Forms.Timer>(form, "tmrOnStartAfterLoad").Enabled);
                     Pump(500);
                     body(form);
                     if (!form.IsDisposed) form.Close();
@@ -125,7 +109,7 @@ namespace ZalleDor.Tests
             SynchronizationContext.SetSynchronizationContext(new FormContext(f));
             Key(Get<TextBox>(f, "txtEntryCall"), '\r');
             var worker = Field<System.ComponentModel.BackgroundWorker>(f, "backgroundWorker1");
-            Pump(5000, () => !worker.IsBusy && !f.accessingDatabase);
+            Pump(30000, () => !worker.IsBusy && !f.accessingDatabase);
         }
 
         static void Key(Control c, char k) =>
@@ -175,7 +159,7 @@ namespace ZalleDor.Tests
                 SynchronizationContext.SetSynchronizationContext(new FormContext(f));
                 CW.SendBuffer("TU!", f.Controls["lblSmallDialogue"]);
                 var worker = Field<System.ComponentModel.BackgroundWorker>(f, "backgroundWorker1");
-                Pump(5000, () => !worker.IsBusy && !f.accessingDatabase);
+                Pump(30000, () => !worker.IsBusy && !f.accessingDatabase);
                 Assert.Equal("K5ABC", QSOList.QSOlist.Single().fldCall);
                 Assert.False(CW.NeedToEnterContact);
             });

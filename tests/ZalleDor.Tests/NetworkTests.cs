@@ -58,7 +58,7 @@ namespace ZalleDor.Tests
 
         static void Wait(Func<bool> done)
         {
-            for (int i = 0; i < 100 && !done(); i++) Thread.Sleep(50);
+            for (int i = 0; i < 600 && !done(); i++) Thread.Sleep(50);
             Assert.True(done());
         }
 

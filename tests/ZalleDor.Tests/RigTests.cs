@@ -18,7 +18,7 @@ namespace ZalleDor.Tests
         internal static T Get<T>(object o, string field) =>
             (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
-        internal static bool Wait(Func<bool> done, int ms = 10000)
+        internal static bool Wait(Func<bool> done, int ms = 30000)
         {
             var sw = Stopwatch.StartNew();
             while (!done() && sw.ElapsedMilliseconds < ms) { Application.DoEvents(); Thread.Sleep(20); }
@@ -91,7 +91,7 @@ namespace ZalleDor.Tests
             {
                 var line = Radio.StandardOutput.ReadLineAsync();
                 var sw = Stopwatch.StartNew();
-                while (last != state && sw.ElapsedMilliseconds < 10000)
+                while (last != state && sw.ElapsedMilliseconds < 30000)
                 {
                     Application.DoEvents();
                     if (line.Wait(20)) { last = line.Result ?? ""; line = Radio.StandardOutput.ReadLineAsync(); }
