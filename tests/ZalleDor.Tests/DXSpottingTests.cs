@@ -62,8 +62,8 @@ namespace ZalleDor.Tests
                 byte[] b = System.Text.Encoding.ASCII.GetBytes(spot + "\r\n");
                 c.GetStream().Write(b, 0, b.Length);
 
-                string t;
-                Assert.True(got.TryTake(out t, 30000));
+                string t = null;
+                Assert.True(RigTests.Wait(() => t != null || got.TryTake(out t)));
                 w.CloseTelnet();
                 // The columns Form1.TCPDataHasArrived cuts, then the filter and the spot list.
                 int frequencyEnd = t.IndexOf(":") > -1 && t.IndexOf(":") < 20 ? t.IndexOf(":") + 1 : 16;

@@ -5,6 +5,8 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
 using Xunit;
 using ZalleDor;
 
@@ -48,7 +50,7 @@ namespace ZalleDor.Tests
             Variables.currentBand = "40"; Variables.currentMode = "PH";
             Start("B", true);
             Wait(() => Station("B") != null);
-            Thread.Sleep(100); // the server lists a client just after it starts reading from it
+            Pump(100); // the server lists a client just after it starts reading from it
         }
 
         static VariablesNetworkList Station(string name)
@@ -56,17 +58,26 @@ namespace ZalleDor.Tests
             lock (NetworkList.Networklist) return NetworkList.Networklist.FirstOrDefault(x => x.fldStationName == name);
         }
 
+        // The tests run on the UI thread, where a station hands spots to the program's windows
+        // (a spotting window left by the main window tests): waiting pumps its messages.
         static void Wait(Func<bool> done)
         {
-            for (int i = 0; i < 600 && !done(); i++) Thread.Sleep(50);
+            for (int i = 0; i < 600 && !done(); i++) Pump(50);
             Assert.True(done());
+        }
+
+        static void Pump(int ms)
+        {
+            for (int i = 0; i < ms / 10; i++) { Application.DoEvents(); Thread.Sleep(10); }
         }
 
         bool Got(string name, string prefix) { return got[name].Any(x => x.StartsWith(prefix)); }
 
         public void Dispose()
         {
-            foreach (NetworkBandAndChat n in stations) n.StopService();
+            // Stopping joins the stations' threads, which may be waiting for the UI thread.
+            Task stop = Task.Run(() => { foreach (NetworkBandAndChat n in stations) n.StopService(); });
+            while (!stop.IsCompleted) Pump(10);
         }
 
         [Fact]
@@ -111,7 +122,7 @@ namespace ZalleDor.Tests
             stations[1].SendMessage("B", "QSY 14.025");
             stations[2].SendMessage("ALL", "73");
             Wait(() => Got("B", "MESG|A|QSY 14.025") && Got("S", "MESG|B|73") && Got("A", "MESG|B|73"));
-            Thread.Sleep(200);
+            Pump(200);
             Assert.False(Got("S", "MESG|A|"));
             Assert.False(Got("B", "MESG|B|"));
         }
