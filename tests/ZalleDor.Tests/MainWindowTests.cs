@@ -159,7 +159,7 @@ namespace ZalleDor.Tests
                 SynchronizationContext.SetSynchronizationContext(new FormContext(f));
                 CW.SendBuffer("TU!", f.Controls["lblSmallDialogue"]);
                 var worker = Field<System.ComponentModel.BackgroundWorker>(f, "backgroundWorker1");
-                Pump(30000, () => !worker.IsBusy && !f.accessingDatabase);
+                Pump(30000, () => QSOList.QSOlist.Count > 0 && !worker.IsBusy && !f.accessingDatabase);
                 Assert.Equal("K5ABC", QSOList.QSOlist.Single().fldCall);
                 Assert.False(CW.NeedToEnterContact);
             });

@@ -58,21 +58,24 @@ namespace ZalleDor.Tests
             while (true)
             {
                 Thread.Sleep(1000);
-                Form[] open;
-                try { open = Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToArray(); }
-                catch (InvalidOperationException) { continue; }
-                foreach (Form f in seen.Keys.Except(open).ToList()) seen.Remove(f);
-                foreach (Form f in open)
+                try
                 {
-                    if (!seen.ContainsKey(f)) seen[f] = DateTime.UtcNow;
-                    else if (DateTime.UtcNow - seen[f] > TimeSpan.FromSeconds(30))
+                    // Read from outside the UI thread, so a list that changes meanwhile is read again.
+                    Form[] open = Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToArray();
+                    foreach (Form f in seen.Keys.Except(open).ToList()) seen.Remove(f);
+                    foreach (Form f in open)
                     {
-                        object message = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f);
-                        Console.Error.WriteLine("Unanswered dialog cancelled: " + f.Text + ": " + message);
-                        seen[f] = DateTime.MaxValue.AddDays(-1);
-                        f.BeginInvoke(new Action(() => f.DialogResult = DialogResult.Cancel));
+                        if (!seen.ContainsKey(f)) seen[f] = DateTime.UtcNow;
+                        else if (DateTime.UtcNow - seen[f] > TimeSpan.FromSeconds(30))
+                        {
+                            object message = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f);
+                            Console.Error.WriteLine("Unanswered dialog cancelled: " + f.Text + ": " + message);
+                            seen[f] = DateTime.MaxValue.AddDays(-1);
+                            f.BeginInvoke(new Action(() => f.DialogResult = DialogResult.Cancel));
+                        }
                     }
                 }
+                catch (Exception) { }
             }
         }
     }
