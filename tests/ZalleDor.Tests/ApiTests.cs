@@ -30,10 +30,10 @@ namespace ZalleDor.Tests
             return port;
         }
 
-        static void Wait(Func<bool> done)
+        static void Wait(Func<bool> done, Control shown = null)
         {
             for (int i = 0; i < 600 && !done(); i++) { Application.DoEvents(); Thread.Sleep(50); }
-            Assert.True(done());
+            Assert.True(done(), shown?.Text);
         }
 
         // The server as Form1 starts it (Initialize, then Open), without the main window.
@@ -120,11 +120,14 @@ namespace ZalleDor.Tests
             N3FJPAPIClient.APIClientEntityLookupEnabled = true;
             Variables.currentBand = "20"; Variables.currentMode = "CW";
             Label status = new Label();
+            // The lookup asks in the form the peer's version takes; the version comes back just after connecting.
+            N3FJPAPIClient.ConnectClient(N3FJPAPIClient.Host, N3FJPAPIClient.Port);
+            Wait(() => N3FJPAPIClient.APIHostVersion > 0);
             N3FJPAPIClient.CheckMasterFileForEntity("Germany", status);
-            Wait(() => status.Text.Contains("Germany is an All Time New One"));
+            Wait(() => status.Text.Contains("Germany is an All Time New One"), status);
             N3FJPAPIClient.Send("<CMD><ADDDIRECT><FLDCALL>DL1ABC</FLDCALL><FLDBAND>40</FLDBAND><FLDMODE>CW</FLDMODE><FLDCOUNTRYWORKED>Germany</FLDCOUNTRYWORKED></CMD>");
             N3FJPAPIClient.CheckMasterFileForEntity("Germany", status);
-            Wait(() => status.Text.Contains("Germany isn't confirmed on any band or mode"));
+            Wait(() => status.Text.Contains("Germany isn't confirmed on any band or mode"), status);
             N3FJPAPIClient.APIClientEntityLookupEnabled = false;
         }
 
