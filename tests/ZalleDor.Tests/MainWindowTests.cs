@@ -56,6 +56,10 @@ namespace ZalleDor.Tests
                     body(form);
                     if (!form.IsDisposed) form.Close();
                     closer.Stop();
+                    // Where the program ends, it re-enables fileTimer after disposing the window;
+                    // the process would end there, so no timer of the window may tick on here.
+                    foreach (FieldInfo t in typeof(Form1).GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(x => x.FieldType == typeof(System.Windows.Forms.Timer)))
+                        ((System.Windows.Forms.Timer)t.GetValue(form)).Enabled = false;
                     // A closed window must not take the program's static events in later tests.
                     var telnet = (clsTelnet)typeof(TelnetWorker).GetField("cTelnet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(MainWorker.telnetWorker);
                     telnet.newTCPdata -= (clsTelnet.UpdateLogCallback)Delegate.CreateDelegate(typeof(clsTelnet.UpdateLogCallback), form, "TCPDataHasArrived");

@@ -24,8 +24,10 @@ namespace ZalleDor.Tests
 
         static Func<bool> Click(Form form, string button)
         {
-            // BeginInvoke lets the tick end before a handler opens a message box of its own.
-            return () => { if (!form.Visible) return false; form.BeginInvoke((Action)(() => ((Button)form.Controls.Find(button, true)[0]).PerformClick())); return true; };
+            // BeginInvoke lets the tick end before a handler opens a message box of its own. A button
+            // on a tab page that is not shown yet ignores a click, so the step waits for it.
+            Button b = (Button)form.Controls.Find(button, true)[0];
+            return () => { if (!form.Visible || !b.CanSelect) return false; form.BeginInvoke((Action)(() => b.PerformClick())); return true; };
         }
 
         [Fact]

@@ -29,7 +29,8 @@ namespace ZalleDor.Tests
         public UIThreadFramework(IMessageSink sink) : base(sink)
         {
             var ready = new ManualResetEvent(false);
-            var thread = new Thread(() => { UI = new Control(); UI.Handle.ToInt64(); ready.Set(); Application.Run(); }) { IsBackground = true };
+            // Application.Exit, where a test ends the program, ends the loop; the run goes on.
+            var thread = new Thread(() => { UI = new Control(); UI.Handle.ToInt64(); ready.Set(); while (true) Application.Run(); }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             ready.WaitOne();
