@@ -32,8 +32,7 @@ namespace ZalleDor.Tests
 
         static void Wait(Func<bool> done, Control shown = null)
         {
-            for (int i = 0; i < 600 && !done(); i++) { Application.DoEvents(); Thread.Sleep(50); }
-            Assert.True(done(), shown?.Text);
+            Assert.True(RigTests.Wait(done), shown?.Text);
         }
 
         // The server as Form1 starts it (Initialize, then Open), without the main window.

@@ -62,13 +62,12 @@ namespace ZalleDor.Tests
         // (a spotting window left by the main window tests): waiting pumps its messages.
         static void Wait(Func<bool> done)
         {
-            for (int i = 0; i < 600 && !done(); i++) Pump(50);
-            Assert.True(done());
+            Assert.True(RigTests.Wait(done));
         }
 
         static void Pump(int ms)
         {
-            for (int i = 0; i < ms / 10; i++) { Application.DoEvents(); Thread.Sleep(10); }
+            RigTests.Wait(() => false, ms);
         }
 
         bool Got(string name, string prefix) { return got[name].Any(x => x.StartsWith(prefix)); }
