@@ -89,8 +89,7 @@ namespace ZalleDor
             // frmFrequencyChange
             // 
             this.AcceptButton = this.btnGo;
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.CancelButton = this.btnDone;
             this.ClientSize = new System.Drawing.Size(331, 125);
             this.Controls.Add(this.lblFrequency);

@@ -167,8 +167,7 @@ namespace ZalleDor
             // frmN3FJPTCP
             // 
             this.AcceptButton = this.btnDone;
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(460, 352);
             this.Controls.Add(this.grpServer);
             this.Controls.Add(this.grpClient);

@@ -262,8 +262,7 @@ namespace ZalleDor
             // 
             // frmNetworkDisplay
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(640, 472);
             this.Controls.Add(this.lvStations);
             this.Controls.Add(this.lblTo);

@@ -349,8 +349,7 @@ namespace ZalleDor
             // 
             // frmWebContestStatusUploader
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(555, 496);
             this.Controls.Add(this.lblGroupName);
             this.Controls.Add(this.txtGroupName);

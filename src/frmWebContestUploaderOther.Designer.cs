@@ -611,8 +611,7 @@ namespace ZalleDor
             // 
             // frmWebContestUploaderOther
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(702, 590);
             this.Controls.Add(this.lblContestName);
             this.Controls.Add(this.txtContestName);
