@@ -42,6 +42,10 @@ namespace ZalleDor
                 f.ClientSize = client;
             }
             if (scaleControls) ScaleControls(f, (float)client.Width / width, (float)client.Height / height, scaleFonts);
+            // Mono makes a message box shown in a dialog an owned form of the dialog. The dialogs
+            // are not disposed, so the form lets go of it on closing; else a finalizer would lay the
+            // form out after its fonts had been finalized, and the program would end.
+            f.FormClosed += (s, e) => { foreach (Form owned in f.OwnedForms) f.RemoveOwnedForm(owned); };
         }
 
         /// <summary>Shrinks the form and its controls to part of their size (0.9 = 90%).</summary>

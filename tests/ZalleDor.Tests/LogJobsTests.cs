@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using ZalleDor;
@@ -145,6 +146,53 @@ namespace ZalleDor.Tests
         }
 
         [Fact]
+        public void CabrilloWrittenThroughItsDialogsLeavesNothingForTheFinalizersToLayOut()
+        {
+            string dir = NewFolder();
+            QSOList.QSOlist.Clear();
+            QSOList.QSOlist.Add(Qso("K5ABC", "7.040", "40", "CW", "Benton"));
+            Form f = WriteCabrilloThroughItsDialogs();
+            Assert.True(File.Exists(Path.Combine(dir, "W1AW.log")));
+
+            // The program leaves the form undisposed, so the finalizers end it and what it owns, in no
+            // set order. The test host ignores what throws on the finalizer thread (the program dies
+            // of it), so the test runs them itself, in the order that failed: the fonts first.
+            foreach (Control c in f.Controls) c.Font.Dispose();
+            MethodInfo finalDispose = typeof(Form).GetMethod("Dispose", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(bool) }, null);
+            foreach (Form owned in f.OwnedForms) finalDispose.Invoke(owned, new object[] { false });
+            finalDispose.Invoke(f, new object[] { false });
+        }
+
+        /// <summary>
+        /// As File > Write Cabrillo: the form, its Write button, the save dialog, the message box,
+        /// Done.
+        /// </summary>
+        static Form WriteCabrilloThroughItsDialogs()
+        {
+            var f = new frmCabrillo();
+            bool written = false;
+            EventHandler step = null;
+            step = (s, e) =>
+            {
+                // A new timer for each step, as a step may wait in a dialog of its own.
+                ((Timer)s).Dispose();
+                var next = new Timer { Interval = 200 };
+                next.Tick += step;
+                next.Start();
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(m => m.Modal && m.Visible);
+                if (top == f && !written) { written = true; C<TextBox>(f, "txtCallsign").Text = "w1aw"; C<Button>(f, "btnWrite").PerformClick(); }
+                else if (top == f) { next.Dispose(); C<Button>(f, "btnDone").PerformClick(); }
+                else if (top?.AcceptButton != null) ((Button)top.AcceptButton).PerformClick();
+                else if (top != null) top.DialogResult = DialogResult.OK;
+            };
+            var first = new Timer { Interval = 200 };
+            first.Tick += step;
+            first.Start();
+            f.ShowDialog();
+            return f;
+        }
+
+        [Fact]
         public void CabrilloSettingsAreReadByTheOnlineScoreUploader()
         {
             NewFolder();
@@ -181,6 +229,27 @@ namespace ZalleDor.Tests
             Assert.Contains("<Comment:4>ARQP", adif);
             ADIF.PHtoSSB = false;
             ADIF.CommentsFromForm = "";
+        }
+
+        [Fact]
+        public void StatisticsFormCountsContactsPerBandAndMode()
+        {
+            NewFolder();
+            MainWorker.BandList.Clear();
+            MainWorker.BandList.AddRange(new[] { "80", "40", "20", "15" });
+            QSOList.QSOlist.Clear();
+            QSOList.QSOlist.Add(Qso("K5A", "7.040", "40", "CW", "Benton"));
+            QSOList.QSOlist.Add(Qso("K5B", "7.190", "40", "LSB", "Pulaski"));
+            QSOList.QSOlist.Add(Qso("K5C", "7.041", "40", "CW", "Benton"));
+            QSOList.QSOlist.Add(Qso("K5D", "14.080", "20", "RTTY", "Benton"));
+
+            var f = new frmStatistics();
+            f.Show();
+            string[] rows = C<TextBox>(f, "txtStatData").Lines;
+            f.Close();
+            Assert.Contains("   40        2       1       0       3      75", rows);
+            Assert.Contains("   20        0       0       1       1      25", rows);
+            Assert.DoesNotContain(rows, r => r.StartsWith("   80") || r.StartsWith("   15"));
         }
 
         [Fact]
