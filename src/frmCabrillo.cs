@@ -74,8 +74,9 @@ namespace ZalleDor
 
         /// <summary>
         /// Writes the header from the form and one QSO line per contact. Frequency is in kHz (the
-        /// band when no frequency was logged), mode CW, PH or RY, the sent exchange is RST and the
-        /// station's state, the received one RST and the county abbreviation.
+        /// band's lower edge from the band plan's class "O" row, else the band, when no frequency
+        /// was logged), mode CW, PH or RY, the sent exchange is RST and the station's state, the
+        /// received one RST and the county abbreviation.
         /// </summary>
         internal void WriteCabrilloFile(string path)
         {
@@ -104,7 +105,8 @@ namespace ZalleDor
             foreach (VariablesQSORecord q in QSOList.QSOlist.ToArray())
             {
                 double mhz;
-                string freq = double.TryParse(q.fldFrequency, out mhz) && mhz > 0 ? Math.Round(mhz * 1000).ToString() : q.fldBand;
+                VariablesFrequencyList edge = FrequencyPrivilegeList.FrequencyprivilegeList.Find(c => c.fldLicenseClass == "O" && c.fldBand == q.fldBand);
+                string freq = double.TryParse(q.fldFrequency, out mhz) && mhz > 0 ? Math.Round(mhz * 1000).ToString() : edge != null ? Math.Round(edge.fldLowerLimit * 1000).ToString() : q.fldBand;
                 string mode = q.fldModeContest == "DIG" ? "RY" : q.fldModeContest;
                 DateTime d;
                 DateTime.TryParse(q.fldDateStr, out d);

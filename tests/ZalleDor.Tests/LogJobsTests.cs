@@ -116,6 +116,7 @@ namespace ZalleDor.Tests
             string dir = NewFolder();
             Variables.userState = "TX";
             MainWorker.TotalScore = 12;
+            FrequencyPrivileges.OpenBandPlanFile(SettingsBHelp.Data("BandPlan.txt"));
             QSOList.QSOlist.Clear();
             QSOList.QSOlist.Add(Qso("K5ABC", "7.040", "40", "CW", "Benton"));
             QSOList.QSOlist.Add(Qso("W5XYZ", "14.250", "20", "USB", "Pulaski"));
@@ -139,7 +140,7 @@ namespace ZalleDor.Tests
             Assert.Equal(new[] {
                 "QSO:  7040 CW 2026-03-07 1402 W1AW          599 TX     K5ABC         579 BENT",
                 "QSO: 14250 PH 2026-03-07 1402 W1AW          599 TX     W5XYZ         579 PULA",
-                "QSO:    20 RY 2026-03-07 1402 W1AW          599 TX     N5RTY         579 BENT" },
+                "QSO: 14000 RY 2026-03-07 1402 W1AW          599 TX     N5RTY         579 BENT" },
                 lines.Where(l => l.StartsWith("QSO:")).ToArray());
             Assert.Equal("END-OF-LOG:", lines.Last());
         }
