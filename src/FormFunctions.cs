@@ -123,12 +123,13 @@ namespace ZalleDor
         }
 
         /// <summary>
-        /// Adds a copy of the item, which may belong to another list, and returns the copy.
+        /// Returns a copy of the item, which may belong to another list; the copy is in no list
+        /// yet, for the caller to add or insert.
         /// </summary>
         public static ListViewItem SetAddCloneListViewItem(Form f, ListView l, ListViewItem item)
         {
             ListViewItem copy = null;
-            OnUIThread(f, () => copy = l.Items.Add((ListViewItem)item.Clone()));
+            OnUIThread(f, () => copy = (ListViewItem)item.Clone());
             return copy;
         }
 

@@ -170,6 +170,27 @@ namespace ZalleDor.Tests
         }
 
         [Fact]
+        public void LargeDXSpotsFormHoldsEverySpotOfTheMainListNewestFirst()
+        {
+            WithMainWindow(f =>
+            {
+                string Spot(int i) => ("DX de W1AW:" + (14010 + i).ToString("0.0").PadLeft(13)).PadRight(26) + ("K5A" + (char)('A' + i)).PadRight(13) + "CQ".PadRight(31) + "1234Z";
+                string[] Calls(ListView l) => l.Items.Cast<ListViewItem>().Select(r => r.SubItems[1].Text).ToArray();
+                for (int i = 0; i < 8; i++) f.TCPDataHasArrived(Spot(i));
+                ListView main = Get<ListView>(f, "lvDXSpot");
+                Assert.Equal(new[] { "K5AH", "K5AG", "K5AF", "K5AE", "K5AD", "K5AC", "K5AB", "K5AA" }, Calls(main));
+                MenuItems(f.MainMenuStrip.Items).Single(i => i.Name == "largeDXSpotsFormToolStripMenuItem").PerformClick();
+                Form large = DXFiltering.SeparateDXForm;
+                ListView list = (ListView)large.Controls.Find("lvDXSpotLarge", true)[0];
+                Assert.Equal(Calls(main), Calls(list));
+                f.TCPDataHasArrived(Spot(8));
+                Assert.True(RigTests.Wait(() => list.Items.Count == 9));
+                Assert.Equal(Calls(main), Calls(list));
+                large.Close();
+            });
+        }
+
+        [Fact]
         public void BandAndModeMenus()
         {
             WithMainWindow(f =>
