@@ -60,6 +60,7 @@ namespace ZalleDor
                     // F1 is the repeating message.
                     if (i == 0) CW.RepeatOn = true;
                     CW.SendBuffer(Macros()[i], lblSmallDialogue);
+                    if (CW.KeyingOption == 3) ((Form1)Owner).CheckForWinkeyEntryCharacter(Macros()[i]);
                 }
             }
             txtCall.Focus();

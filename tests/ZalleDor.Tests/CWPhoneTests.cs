@@ -14,7 +14,7 @@ namespace ZalleDor.Tests
     // build it and export LD_PRELOAD before dotnet test (see RequireSerialShim).
     public class CWPhoneTests
     {
-        static string Root()
+        internal static string Root()
         {
             string d = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(d, "stubs"))) d = Path.GetDirectoryName(d);
@@ -29,14 +29,14 @@ namespace ZalleDor.Tests
             return dir;
         }
 
-        static void RequireSerialShim()
+        internal static void RequireSerialShim()
         {
             if (!File.ReadAllText("/proc/self/maps").Contains("serialshim"))
                 throw new InvalidOperationException("Mono cannot open a pty as a serial port without the shim. Run the tests with it: "
                     + "sh stubs/SerialShim/build.sh /tmp/serialshim.so && export LD_PRELOAD=/tmp/serialshim.so");
         }
 
-        static Process Start(string file, string args)
+        internal static Process Start(string file, string args)
         {
             return Process.Start(new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
         }

@@ -170,6 +170,39 @@ namespace ZalleDor.Tests
         }
 
         [Fact]
+        public void FKeyPanelUnderWinkeyLogsTheContactOnTheEnterMark()
+        {
+            CWPhoneTests.RequireSerialShim();
+            Process winkey = CWPhoneTests.Start("python3", Path.Combine(CWPhoneTests.Root(), "stubs", "Winkey", "winkey.py"));
+            try
+            {
+                WithMainWindow(f =>
+                {
+                    CW.comPortName = winkey.StandardOutput.ReadLine();
+                    CW.KeyingOption = 3; CW.WordsPerMinute = 40; CW.F3String = "TU $!";
+                    Get<TextBox>(f, "txtEntryCall").Text = "K5ABC";
+                    Get<TextBox>(f, "txtEntryRSTR").Text = "599";
+                    Get<TextBox>(f, "txtEntryRSTS").Text = "599";
+                    Get<TextBox>(f, "txtEntryCountyR").Text = "PUL";
+                    SynchronizationContext.SetSynchronizationContext(new FormContext(f));
+                    var panel = new frmCWMini(Get<TextBox>(f, "txtEntryCall"), (Label)f.Controls["lblSmallDialogue"]) { Owner = f };
+                    panel.Show();
+                    ((Button)panel.Controls.Find("btnF3", true)[0]).PerformClick();
+                    var worker = Field<System.ComponentModel.BackgroundWorker>(f, "backgroundWorker1");
+                    Pump(30000, () => QSOList.QSOlist.Count > 0 && !worker.IsBusy && !f.accessingDatabase);
+                    Assert.Equal("K5ABC", QSOList.QSOlist.Single().fldCall);
+                    panel.Close();
+                });
+            }
+            finally
+            {
+                Winkey.CloseWinkey();
+                CW.KeyingOption = 0;
+                winkey.Kill();
+            }
+        }
+
+        [Fact]
         public void LargeDXSpotsFormHoldsEverySpotOfTheMainListNewestFirst()
         {
             WithMainWindow(f =>
