@@ -198,8 +198,8 @@ namespace ZalleDor
 
         public void TCPDataHasArrived(string t)
         {
-            // The final argument is false, and the received text is passed on as it stands.
-            FormFunctions.SetTextToControl(this, txtDXData, t, ControlProperty.Text, false);
+            // The line end ReadLine stripped is put back: one cluster line per line.
+            FormFunctions.SetTextToControl(this, txtDXData, t + "\r\n", ControlProperty.Text, false);
         }
         /// <summary>
         /// This stays true until the end of the Load handler. CheckedChanged events raised by the
