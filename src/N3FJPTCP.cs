@@ -1651,7 +1651,7 @@ namespace ZalleDor
         {
             try
             {
-                Send("<CMD><READOFFSETRESPONSE><VALUE>" + RigInterface.OffsetAmount.ToString() + "<VALUE></CMD>");
+                Send("<CMD><READOFFSETRESPONSE><VALUE>" + RigInterface.OffsetAmount.ToString() + "</VALUE></CMD>");
             }
             catch { }
         }
@@ -1661,7 +1661,7 @@ namespace ZalleDor
             try
             {
                 double.TryParse(StringFunctions.ParseFieldInXMLRecord(currentRecord, "VALUE"), out RigInterface.OffsetAmount);
-                Send("<CMD><SETOFFSETRESPONSE><VALUE>" + RigInterface.OffsetAmount.ToString() + "<VALUE></CMD>");
+                Send("<CMD><SETOFFSETRESPONSE><VALUE>" + RigInterface.OffsetAmount.ToString() + "</VALUE></CMD>");
             }
             catch { }
         }
@@ -1670,7 +1670,7 @@ namespace ZalleDor
         {
             try
             {
-                Send("<CMD><READOFFSETENABLEDRESPONSE><VALUE>" + RigInterface.AddOffsetToFreqChange.ToString().ToUpper() + "<VALUE></CMD>");
+                Send("<CMD><READOFFSETENABLEDRESPONSE><VALUE>" + RigInterface.AddOffsetToFreqChange.ToString().ToUpper() + "</VALUE></CMD>");
             }
             catch { }
         }
@@ -1680,7 +1680,7 @@ namespace ZalleDor
             try
             {
                 bool.TryParse(StringFunctions.ParseFieldInXMLRecord(currentRecord, "VALUE"), out RigInterface.AddOffsetToFreqChange);
-                Send("<CMD><SETOFFSETENABLEDRESPONSE><VALUE>" + RigInterface.AddOffsetToFreqChange.ToString().ToUpper() + "<VALUE></CMD>");
+                Send("<CMD><SETOFFSETENABLEDRESPONSE><VALUE>" + RigInterface.AddOffsetToFreqChange.ToString().ToUpper() + "</VALUE></CMD>");
             }
             catch { }
         }
@@ -1689,7 +1689,7 @@ namespace ZalleDor
         {
             try
             {
-                Send("<CMD><READMODEDEFAULTSUPPRESSRESPONSE><VALUE>" + RigInterface.DontSendModeCommandForFrequencyChange.ToString().ToUpper() + "<VALUE></CMD>");
+                Send("<CMD><READMODEDEFAULTSUPPRESSRESPONSE><VALUE>" + RigInterface.DontSendModeCommandForFrequencyChange.ToString().ToUpper() + "</VALUE></CMD>");
             }
             catch { }
         }
@@ -1699,7 +1699,7 @@ namespace ZalleDor
             try
             {
                 bool.TryParse(StringFunctions.ParseFieldInXMLRecord(currentRecord, "VALUE"), out RigInterface.DontSendModeCommandForFrequencyChange);
-                Send("<CMD><SETMODEDEFAULTSUPPRESSRESPONSE><VALUE>" + RigInterface.DontSendModeCommandForFrequencyChange.ToString().ToUpper() + "<VALUE></CMD>");
+                Send("<CMD><SETMODEDEFAULTSUPPRESSRESPONSE><VALUE>" + RigInterface.DontSendModeCommandForFrequencyChange.ToString().ToUpper() + "</VALUE></CMD>");
             }
             catch { }
         }
