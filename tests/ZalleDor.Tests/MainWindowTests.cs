@@ -170,6 +170,60 @@ namespace ZalleDor.Tests
         }
 
         [Fact]
+        public void FKeyPanelUnderWinkeyLogsTheContactOnTheEnterMark()
+        {
+            CWPhoneTests.RequireSerialShim();
+            Process winkey = CWPhoneTests.Start("python3", Path.Combine(CWPhoneTests.Root(), "stubs", "Winkey", "winkey.py"));
+            try
+            {
+                WithMainWindow(f =>
+                {
+                    CW.comPortName = winkey.StandardOutput.ReadLine();
+                    CW.KeyingOption = 3; CW.WordsPerMinute = 40; CW.F3String = "TU $!";
+                    Get<TextBox>(f, "txtEntryCall").Text = "K5ABC";
+                    Get<TextBox>(f, "txtEntryRSTR").Text = "599";
+                    Get<TextBox>(f, "txtEntryRSTS").Text = "599";
+                    Get<TextBox>(f, "txtEntryCountyR").Text = "PUL";
+                    SynchronizationContext.SetSynchronizationContext(new FormContext(f));
+                    var panel = new frmCWMini(Get<TextBox>(f, "txtEntryCall"), (Label)f.Controls["lblSmallDialogue"]) { Owner = f };
+                    panel.Show();
+                    ((Button)panel.Controls.Find("btnF3", true)[0]).PerformClick();
+                    var worker = Field<System.ComponentModel.BackgroundWorker>(f, "backgroundWorker1");
+                    Pump(30000, () => QSOList.QSOlist.Count > 0 && !worker.IsBusy && !f.accessingDatabase);
+                    Assert.Equal("K5ABC", QSOList.QSOlist.Single().fldCall);
+                    panel.Close();
+                });
+            }
+            finally
+            {
+                Winkey.CloseWinkey();
+                CW.KeyingOption = 0;
+                winkey.Kill();
+            }
+        }
+
+        [Fact]
+        public void LargeDXSpotsFormHoldsEverySpotOfTheMainListNewestFirst()
+        {
+            WithMainWindow(f =>
+            {
+                string Spot(int i) => ("DX de W1AW:" + (14010 + i).ToString("0.0").PadLeft(13)).PadRight(26) + ("K5A" + (char)('A' + i)).PadRight(13) + "CQ".PadRight(31) + "1234Z";
+                string[] Calls(ListView l) => l.Items.Cast<ListViewItem>().Select(r => r.SubItems[1].Text).ToArray();
+                for (int i = 0; i < 8; i++) f.TCPDataHasArrived(Spot(i));
+                ListView main = Get<ListView>(f, "lvDXSpot");
+                Assert.Equal(new[] { "K5AH", "K5AG", "K5AF", "K5AE", "K5AD", "K5AC", "K5AB", "K5AA" }, Calls(main));
+                MenuItems(f.MainMenuStrip.Items).Single(i => i.Name == "largeDXSpotsFormToolStripMenuItem").PerformClick();
+                Form large = DXFiltering.SeparateDXForm;
+                ListView list = (ListView)large.Controls.Find("lvDXSpotLarge", true)[0];
+                Assert.Equal(Calls(main), Calls(list));
+                f.TCPDataHasArrived(Spot(8));
+                Assert.True(RigTests.Wait(() => list.Items.Count == 9));
+                Assert.Equal(Calls(main), Calls(list));
+                large.Close();
+            });
+        }
+
+        [Fact]
         public void BandAndModeMenus()
         {
             WithMainWindow(f =>
