@@ -232,18 +232,23 @@ namespace ZalleDor.Tests
             ADIF.CommentsFromForm = "";
         }
 
-        [Fact]
-        public void StatisticsFormCountsContactsPerBandAndMode()
+        // Four bands in the band list; on 40 two CW contacts and one phone, on 20 one digital.
+        static void SmallLogOnTwoBands()
         {
             NewFolder();
             MainWorker.BandList.Clear();
             MainWorker.BandList.AddRange(new[] { "80", "40", "20", "15" });
             QSOList.QSOlist.Clear();
             QSOList.QSOlist.Add(Qso("K5A", "7.040", "40", "CW", "Benton"));
-            QSOList.QSOlist.Add(Qso("K5B", "7.190", "40", "LSB", "Pulaski"));
-            QSOList.QSOlist.Add(Qso("K5C", "7.041", "40", "CW", "Benton"));
+            QSOList.QSOlist.Add(Qso("K5B", "7.041", "40", "CW", "Benton"));
+            QSOList.QSOlist.Add(Qso("K5C", "7.190", "40", "LSB", "Benton"));
             QSOList.QSOlist.Add(Qso("K5D", "14.080", "20", "RTTY", "Benton"));
+        }
 
+        [Fact]
+        public void StatisticsFormCountsContactsPerBandAndMode()
+        {
+            SmallLogOnTwoBands();
             var f = new frmStatistics();
             f.Show();
             string[] rows = C<TextBox>(f, "txtStatData").Lines;
@@ -256,15 +261,7 @@ namespace ZalleDor.Tests
         [Fact]
         public void GraphCountsContactsPerBand()
         {
-            NewFolder();
-            MainWorker.BandList.Clear();
-            MainWorker.BandList.AddRange(new[] { "80", "40", "20", "15" });
-            QSOList.QSOlist.Clear();
-            QSOList.QSOlist.Add(Qso("K5A", "7.040", "40", "CW", "Benton"));
-            QSOList.QSOlist.Add(Qso("K5B", "7.041", "40", "CW", "Benton"));
-            QSOList.QSOlist.Add(Qso("K5C", "7.190", "40", "LSB", "Benton"));
-            QSOList.QSOlist.Add(Qso("K5D", "14.080", "20", "RTTY", "Benton"));
-
+            SmallLogOnTwoBands();
             var counts = frmGraph.CountContactsPerBand();
             var b40 = counts.Single(c => c.fldBand == "40");
             Assert.Equal((2, 1, 0), (b40.CWTot, b40.PHTot, b40.DIGTot));
