@@ -103,14 +103,20 @@ namespace ZalleDor.Tests
 
         static string Text(Form1 f, string name) => f.Controls[name].Text;
 
-        /// <summary>Fills the entry boxes and presses Enter in the call box, as the operator does.</summary>
-        static void Enter(Form1 f, string call, string county)
+        /// <summary>Fills the entry boxes, as the operator does before the contact is logged.</summary>
+        static void Fill(Form1 f, string call, string county)
         {
             Get<TextBox>(f, "txtEntryCall").Text = call;
             Get<TextBox>(f, "txtEntryRSTR").Text = "599";
             Get<TextBox>(f, "txtEntryRSTS").Text = "599";
             Get<TextBox>(f, "txtEntryCountyR").Text = county;
             SynchronizationContext.SetSynchronizationContext(new FormContext(f));
+        }
+
+        /// <summary>Fills the entry boxes and presses Enter in the call box, as the operator does.</summary>
+        static void Enter(Form1 f, string call, string county)
+        {
+            Fill(f, call, county);
             Key(Get<TextBox>(f, "txtEntryCall"), '\r');
             var worker = Field<System.ComponentModel.BackgroundWorker>(f, "backgroundWorker1");
             Pump(30000, () => !worker.IsBusy && !f.accessingDatabase);
@@ -156,11 +162,7 @@ namespace ZalleDor.Tests
             {
                 CW.KeyingOption = 0;
                 CW.WordsPerMinute = 60;
-                Get<TextBox>(f, "txtEntryCall").Text = "K5ABC";
-                Get<TextBox>(f, "txtEntryRSTR").Text = "599";
-                Get<TextBox>(f, "txtEntryRSTS").Text = "599";
-                Get<TextBox>(f, "txtEntryCountyR").Text = "PUL";
-                SynchronizationContext.SetSynchronizationContext(new FormContext(f));
+                Fill(f, "K5ABC", "PUL");
                 CW.SendBuffer("TU!", f.Controls["lblSmallDialogue"]);
                 var worker = Field<System.ComponentModel.BackgroundWorker>(f, "backgroundWorker1");
                 Pump(30000, () => QSOList.QSOlist.Count > 0 && !worker.IsBusy && !f.accessingDatabase);
@@ -180,11 +182,7 @@ namespace ZalleDor.Tests
                 {
                     CW.comPortName = winkey.StandardOutput.ReadLine();
                     CW.KeyingOption = 3; CW.WordsPerMinute = 40; CW.F3String = "TU $!";
-                    Get<TextBox>(f, "txtEntryCall").Text = "K5ABC";
-                    Get<TextBox>(f, "txtEntryRSTR").Text = "599";
-                    Get<TextBox>(f, "txtEntryRSTS").Text = "599";
-                    Get<TextBox>(f, "txtEntryCountyR").Text = "PUL";
-                    SynchronizationContext.SetSynchronizationContext(new FormContext(f));
+                    Fill(f, "K5ABC", "PUL");
                     var panel = new frmCWMini(Get<TextBox>(f, "txtEntryCall"), (Label)f.Controls["lblSmallDialogue"]) { Owner = f };
                     panel.Show();
                     ((Button)panel.Controls.Find("btnF3", true)[0]).PerformClick();
