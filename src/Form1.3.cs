@@ -417,7 +417,7 @@ namespace ZalleDor
 
         // CWF_Keys
         #region CWF_Keys
-        private void ProcessCWFKeys(string FKey)
+        internal void ProcessCWFKeys(string FKey)
         {
             // Keying option 0 disables all CW function keys. Only options below 3 use the serial
             // port, so the port is opened on demand only for those. Options 3 and 4 send without

@@ -49,20 +49,7 @@ namespace ZalleDor
 
         private void btnF_Click(object sender, EventArgs e)
         {
-            if (CW.KeyingOption > 0)
-            {
-                if (!CW.comPort.IsOpen && CW.comPortName != null && CW.KeyingOption < 3)
-                    CW.OpenPort();
-
-                if (CW.comPort.IsOpen || CW.KeyingOption == 3 || CW.KeyingOption == 4)
-                {
-                    int i = (int)((Button)sender).Tag;
-                    // F1 is the repeating message.
-                    if (i == 0) CW.RepeatOn = true;
-                    CW.SendBuffer(Macros()[i], lblSmallDialogue);
-                    if (CW.KeyingOption == 3) ((Form1)Owner).CheckForWinkeyEntryCharacter(Macros()[i]);
-                }
-            }
+            ((Form1)Owner).ProcessCWFKeys("F" + ((int)((Button)sender).Tag + 1));
             txtCall.Focus();
         }
 
@@ -89,6 +76,8 @@ namespace ZalleDor
         private void btnStop_Click(object sender, EventArgs e)
         {
             CW.RepeatOn = false;
+            // A repeat delay already running would key F1 once more.
+            ((Form1)Owner).LooptimerDelay.Enabled = false;
             CW.StopSendingNow();
             txtCall.Focus();
         }

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Text;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using NAudio.Wave;
 using Xunit;
@@ -71,38 +70,6 @@ namespace ZalleDor.Tests
             Winkey.LoadWinkeySettings(dir + "\\WinkeySettings.xml");
             Assert.Equal(new object[] { (byte)3, (byte)3, 27.0, 1.5, "CQ TEST $ TEST", "TU $ * %", true, 33, (byte)55 },
                 new object[] { CW.KeyingOption, CW.timerOption, CW.WordsPerMinute, CW.RepeatDelay, CW.F1String, CW.F3String, CW.LinearKeydownEnabled, CW.LinearLead, Winkey.WK_Weight });
-        }
-
-        [Fact]
-        public void FKeyPanelKeysTheMacroAsCWExpandsIt()
-        {
-            RequireSerialShim();
-            Process socat = Start("socat", "-d -d pty,raw,echo=0 pty,raw,echo=0");
-            try
-            {
-                CW.comPortName = Regex.Match(socat.StandardError.ReadLine(), @"PTY is (\S+)").Groups[1].Value;
-                CW.KeyingOption = 1; CW.timerOption = 3; CW.WordsPerMinute = 60; CW.CharacterSpace = 0; CW.WordSpace = 0;
-                CW.LinearKeydownEnabled = false; CW.keyboardSending = false;
-                CW.F2String = "$ * #"; CW.CallField = "K5ABC"; CW.RSTSentField = "599";
-                Label shown = new Label();
-                StringBuilder texts = new StringBuilder();
-                shown.TextChanged += (s, e) => texts.Append(shown.Text).Append('|');
-                frmCWMini f = new frmCWMini(new TextBox(), shown);
-                f.Show();
-                Button f2 = (Button)f.Controls.Find("btnF2", true)[0];
-                Assert.Equal("F2 $ * #", f2.Text);
-                f2.PerformClick();
-                Assert.True(CW.comPort.IsOpen);
-                // The call is put in for $, 5NN for a 599 report, the serial (none in this contest) for #.
-                Assert.Equal("$ * #|K5ABC * #|5ABC * #|ABC * #|BC * #|C * #| * #|* #|5NN #|NN #|N #| #|#||", texts.ToString());
-                Assert.Equal("", CW.CWBuffer);
-                f.Close();
-            }
-            finally
-            {
-                CW.ClosePort();
-                socat.Kill();
-            }
         }
 
         [Fact]

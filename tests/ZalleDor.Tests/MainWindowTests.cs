@@ -3,6 +3,8 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -171,8 +173,51 @@ namespace ZalleDor.Tests
             });
         }
 
+        /// <summary>The F key panel, owned by the main window as Ctrl+Shift+W opens it.</summary>
+        static frmCWMini Panel(Form1 f)
+        {
+            var panel = new frmCWMini(Get<TextBox>(f, "txtEntryCall"), (Label)f.Controls["lblSmallDialogue"]) { Owner = f };
+            panel.Show();
+            return panel;
+        }
+
         [Fact]
-        public void FKeyPanelUnderWinkeyLogsTheContactOnTheEnterMark()
+        public void FKeyPanelKeysTheMacroAsCWExpandsIt()
+        {
+            CWPhoneTests.RequireSerialShim();
+            Process socat = CWPhoneTests.Start("socat", "-d -d pty,raw,echo=0 pty,raw,echo=0");
+            try
+            {
+                CW.comPortName = Regex.Match(socat.StandardError.ReadLine(), @"PTY is (\S+)").Groups[1].Value;
+                CW.KeyingOption = 1; CW.timerOption = 3; CW.WordsPerMinute = 60; CW.CharacterSpace = 0; CW.WordSpace = 0;
+                CW.LinearKeydownEnabled = false; CW.keyboardSending = false;
+                CW.F2String = "$ * #";
+                WithMainWindow(f =>
+                {
+                    Fill(f, "K5ABC", "PUL");
+                    Label shown = (Label)f.Controls["lblSmallDialogue"];
+                    StringBuilder texts = new StringBuilder();
+                    shown.TextChanged += (s, e) => texts.Append(shown.Text).Append('|');
+                    frmCWMini panel = Panel(f);
+                    Button f2 = (Button)panel.Controls.Find("btnF2", true)[0];
+                    Assert.Equal("F2 $ * #", f2.Text);
+                    f2.PerformClick();
+                    Assert.True(CW.comPort.IsOpen);
+                    // The call is put in for $, 5NN for a 599 report, the serial (none in this contest) for #.
+                    Assert.Equal("$ * #|K5ABC * #|5ABC * #|ABC * #|BC * #|C * #| * #|* #|5NN #|NN #|N #| #|#||", texts.ToString());
+                    Assert.Equal("", CW.CWBuffer);
+                    panel.Close();
+                });
+            }
+            finally
+            {
+                CW.ClosePort();
+                socat.Kill();
+            }
+        }
+
+        [Fact]
+        public void FKeyPanelUnderWinkeyRepeatsF1UntilStopAndLogsTheContactOnTheEnterMark()
         {
             CWPhoneTests.RequireSerialShim();
             Process winkey = CWPhoneTests.Start("python3", Path.Combine(CWPhoneTests.Root(), "stubs", "Winkey", "winkey.py"));
@@ -181,11 +226,22 @@ namespace ZalleDor.Tests
                 WithMainWindow(f =>
                 {
                     CW.comPortName = winkey.StandardOutput.ReadLine();
-                    CW.KeyingOption = 3; CW.WordsPerMinute = 40; CW.F3String = "TU $!";
+                    var keyed = new StringBuilder();
+                    new Thread(() => { int c; while ((c = winkey.StandardOutput.Read()) >= 0) lock (keyed) keyed.Append((char)c); }) { IsBackground = true }.Start();
+                    string Keyed() { lock (keyed) return keyed.ToString(); }
+                    CW.KeyingOption = 3; CW.WordsPerMinute = 40; CW.RepeatDelay = 1; CW.F1String = "CQ"; CW.F3String = "TU $!";
                     Fill(f, "K5ABC", "PUL");
-                    var panel = new frmCWMini(Get<TextBox>(f, "txtEntryCall"), (Label)f.Controls["lblSmallDialogue"]) { Owner = f };
-                    panel.Show();
-                    ((Button)panel.Controls.Find("btnF3", true)[0]).PerformClick();
+                    frmCWMini panel = Panel(f);
+                    Button Button(string name) => (Button)panel.Controls.Find(name, true)[0];
+                    Button("btnF1").PerformClick();
+                    Pump(15000, () => Keyed() == "CQCQ");
+                    // Stopped within the repeat delay: nothing more is keyed.
+                    Pump(300);
+                    Button("btnStop").PerformClick();
+                    Pump(2500);
+                    Assert.Equal("CQCQ", Keyed());
+
+                    Button("btnF3").PerformClick();
                     var worker = Field<System.ComponentModel.BackgroundWorker>(f, "backgroundWorker1");
                     Pump(30000, () => QSOList.QSOlist.Count > 0 && !worker.IsBusy && !f.accessingDatabase);
                     Assert.Equal("K5ABC", QSOList.QSOlist.Single().fldCall);
@@ -195,7 +251,7 @@ namespace ZalleDor.Tests
             finally
             {
                 Winkey.CloseWinkey();
-                CW.KeyingOption = 0;
+                CW.KeyingOption = 0; CW.RepeatDelay = 0;
                 winkey.Kill();
             }
         }
