@@ -550,7 +550,7 @@ namespace ZalleDor
         /// Under option 3, a message containing "!" logs the contact as soon as it is sent. The
         /// outer test means a direct call with another option does nothing.
         /// </summary>
-        internal void CheckForWinkeyEntryCharacter(string s)
+        private void CheckForWinkeyEntryCharacter(string s)
         {
             if (CW.KeyingOption == 3)
             {
