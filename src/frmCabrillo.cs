@@ -105,8 +105,13 @@ namespace ZalleDor
             foreach (VariablesQSORecord q in QSOList.QSOlist.ToArray())
             {
                 double mhz;
-                VariablesFrequencyList edge = FrequencyPrivilegeList.FrequencyprivilegeList.Find(c => c.fldLicenseClass == "O" && c.fldBand == q.fldBand);
-                string freq = double.TryParse(q.fldFrequency, out mhz) && mhz > 0 ? Math.Round(mhz * 1000).ToString() : edge != null ? Math.Round(edge.fldLowerLimit * 1000).ToString() : q.fldBand;
+                string freq;
+                if (double.TryParse(q.fldFrequency, out mhz) && mhz > 0) freq = Math.Round(mhz * 1000).ToString();
+                else
+                {
+                    VariablesFrequencyList edge = FrequencyPrivilegeList.FrequencyprivilegeList.Find(c => c.fldLicenseClass == "O" && c.fldBand == q.fldBand);
+                    freq = edge != null ? Math.Round(edge.fldLowerLimit * 1000).ToString() : q.fldBand;
+                }
                 string mode = q.fldModeContest == "DIG" ? "RY" : q.fldModeContest;
                 DateTime d;
                 DateTime.TryParse(q.fldDateStr, out d);
