@@ -57,7 +57,11 @@ namespace ZalleDor.Tests
             Wait(() => { try { new TcpClient("127.0.0.1", port).Close(); return true; } catch { return false; } });
             N3FJPAPIClient.Host = "127.0.0.1";
             N3FJPAPIClient.Port = port;
-            N3FJPTCP.Initialize(new Form(), new List<Control>(), new Label(), N3FJPTCP.rfi);
+            // The host form has its handle, as the main window has, so the peer's replies run on this
+            // thread while the test pumps, one after another, and not on the socket's thread.
+            Form host = new Form();
+            _ = host.Handle;
+            N3FJPTCP.Initialize(host, new List<Control>(), new Label(), N3FJPTCP.rfi);
             return log;
         }
 
