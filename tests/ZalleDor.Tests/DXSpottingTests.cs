@@ -49,6 +49,8 @@ namespace ZalleDor.Tests
             TcpListener l = Cluster(dir, out settings);
             FrequencyPrivileges.OpenBandPlanFile(SettingsBHelp.Data("BandPlan.txt"));
             TelnetWorker w = new TelnetWorker();
+            // As Form1.OnStart does, before the settings: the spotting form gets its handle, so lines reach it on this thread.
+            w.StartDXSpottingFormInvisibly();
             w.LoadTelnetSettings(settings);
             BlockingCollection<string> got = new BlockingCollection<string>();
             w.Subscribe(got.Add);
@@ -105,6 +107,7 @@ namespace ZalleDor.Tests
             string dir = SettingsBHelp.TempPaths();
             string settings;
             TcpListener l = Cluster(dir, out settings);
+            MainWorker.telnetWorker.StartDXSpottingFormInvisibly();
             MainWorker.telnetWorker.LoadTelnetSettings(settings);
             MainWorker.telnetWorker.OpenTelnet();
             VariablesQSORecord q = new VariablesQSORecord { fldCall = "K5XYZ", fldFrequency = "14.025", fldOther8 = "", fldState = "AR", fldCountyR = "Pulaski" };

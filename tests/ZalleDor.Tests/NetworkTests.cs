@@ -131,6 +131,8 @@ namespace ZalleDor.Tests
         {
             string xml = System.IO.Path.GetTempFileName();
             System.IO.File.WriteAllText(xml, "<?xml version=\"1.0\" encoding=\"UTF-8\"?>\r\n<TELNETDATASOURCE>1</TELNETDATASOURCE>");
+            // As Form1.OnStart does, before the settings: relayed spots reach the spotting form on this thread.
+            MainWorker.telnetWorker.StartDXSpottingFormInvisibly();
             MainWorker.telnetWorker.LoadTelnetSettings(xml);
             ConcurrentQueue<string> spots = new ConcurrentQueue<string>();
             MainWorker.telnetWorker.Subscribe(spots.Enqueue);
