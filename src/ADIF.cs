@@ -293,10 +293,9 @@ namespace ZalleDor
                         while (sr2.Peek() >= 0)
                         {
                             String line = sr2.ReadLine();
-                            // Lines are joined with no separator. A value that crosses a line
-                            // break loses the newline, and its declared length then reaches into
-                            // the text that follows.
-                            ADIFData += line;
+                            // Each line is joined with "\r\n", so a value that crosses a line
+                            // break keeps its newline and its declared length still fits.
+                            ADIFData += line + "\r\n";
                             counter += line.Length;
                             // The bar is updated only when it has moved more than 1/300 of its
                             // maximum, which limits how often the UI is redrawn.
@@ -393,7 +392,7 @@ namespace ZalleDor
                     // starts after the next ">". The type indicator is ignored.
                     int FirstAngle = record.IndexOf("<", beginningLocation);
                     // A record is added only when no more tags are found. That is, when the record
-                    // runs out of "<" or the last tag has no colon.
+                    // runs out of "<", or the last tag has no colon or no ">".
                     if (FirstAngle == -1)
                     {
                         FinalCheckBeforeAdding(ref VarQSORecord);
@@ -431,10 +430,16 @@ namespace ZalleDor
                         }
                     }
                     bool Success2 = int.TryParse(size, out length);
-                    // When a record has no ">" after the colon, IndexOf returns -1 and the value
-                    // is read from position 0. A tag like that is malformed, so its value is not
-                    // reliable.
+                    // When a record has no ">" after the colon, the tag is malformed and no more
+                    // tags can follow, so the record is added as it stands.
                     beginningLocation = record.IndexOf(">", FirstColon) + 1;
+                    if (beginningLocation == 0)
+                    {
+                        FinalCheckBeforeAdding(ref VarQSORecord);
+                        MainWorker.AddRecord(VarQSORecord, 1);
+                        recFinished = true;
+                        break;
+                    }
                     // The length is clamped to what is left of the record, so a declared length
                     // that runs past the text is cut short instead of throwing.
                     if (length > (record.Length - beginningLocation)) length = record.Length - beginningLocation;

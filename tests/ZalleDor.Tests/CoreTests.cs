@@ -56,6 +56,15 @@ namespace ZalleDor.Tests
                 new[] { q.fldCall, q.fldDateStr, q.fldTimeOnStr, q.fldBand, q.fldFrequency, q.fldMode, q.fldModeContest, q.fldRstS, q.fldRstR,
                     q.fldSerialNoR, q.fldCountryWorked, q.fldCountryDXCC, q.fldContinent, q.fldCQZone, q.fldITUZone });
             Assert.Equal(3.0, q.fldPoints);
+
+            // A value that runs over a line break keeps its break, so the field after it is read;
+            // a tag with neither a length nor a closing ">" ends its record instead of hanging.
+            File.WriteAllText(adi, "Import test\r\n<EOH>\r\n<CALL:5>K5ABC<QSO_DATE:8>20260308<TIME_ON:4>1200<COMMENT:12>line1\r\nline2<RST_SENT:2>59<EOR>\r\n<CALL:5>W1XYZ<QSO_DATE:8>20260308<TIME_ON:4>1201<NOTES:<EOR>\r\n");
+            ADIF.ImportADIFFile(adi, new ProgressBar());
+            MainWorker.OpenLogFile(MainWorker.userPathFile);
+            VariablesQSORecord k5 = QSOList.QSOlist.Single(r => r.fldCall == "K5ABC");
+            Assert.Equal(new[] { "line1\r\nline2", "59" }, new[] { k5.fldComments, k5.fldRstS });
+            Assert.Single(QSOList.QSOlist, r => r.fldCall == "W1XYZ");
         }
 
         [Fact]
