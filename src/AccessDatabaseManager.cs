@@ -193,9 +193,10 @@ namespace ZalleDor
                 Monitor.Enter(SpinLock, ref lockTaken);
                 cmd.CommandText = SQLString;
             }
-            finally
+            catch
             {
                 if (lockTaken) Monitor.Exit(SpinLock);
+                throw;
             }
 
 
@@ -229,6 +230,10 @@ namespace ZalleDor
                 // scratch.
                 CloseMDBConnection();
                 return false;
+            }
+            finally
+            {
+                if (lockTaken) Monitor.Exit(SpinLock);
             }
         }
         public static DataSet GetDatasetResetCounter(string ConnectionString, string SQLString)
