@@ -104,7 +104,9 @@ namespace AuroraEngine
                 client.Close();
                 // Closing the socket makes the blocked Read throw; Join waits for the reader to
                 // raise DisconnectProcess.
-                service.Join();
+                // Pumping messages while waiting lets control-owned handlers invoked by the reader complete.
+                while (!service.Join(50))
+                    System.Windows.Forms.Application.DoEvents();
             }
         }
 
@@ -125,18 +127,22 @@ namespace AuroraEngine
             try
             {
                 StringBuilder pushback = new StringBuilder();
+                Decoder decoder = Encoding.GetDecoder();
                 Boolean quitListening = false;
                 while (Connected && !quitListening)
                 {
-                    // A fresh zeroed buffer each pass; the bytes returned by Read are not used, so
-                    // trailing zero characters are trimmed off the decoded text instead.
+                    // A fresh zeroed buffer each pass; only the bytes returned by Read are decoded,
+                    // and trailing zero characters are trimmed off the decoded text.
                     Byte[] buffer = new Byte[buffersize];
-                    stream.Read(buffer, 0, buffersize);
-                    String str = Encoding.GetString(buffer).Trim((char)(0));
+                    int read = stream.Read(buffer, 0, buffersize);
+                    if (read == 0) break;
+                    char[] chars = new char[Encoding.GetMaxCharCount(read)];
+                    int charCount = decoder.GetChars(buffer, 0, read, chars, 0);
+                    String str = new String(chars, 0, charCount).Trim((char)(0));
 
-                    // If blank then the TerminalSignal may have been truncated.  Force it back in ...
+                    // If blank then no complete character arrived yet; wait for more data ...
                     if (str == "")
-                        pushback.Append(TerminalSignal);
+                        continue;
                     else
                         pushback.Append(str);
 
