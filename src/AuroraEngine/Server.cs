@@ -103,9 +103,10 @@ namespace AuroraEngine
                     // its constructor.
                     TcpClient newclient = tcpListener.AcceptTcpClient();
                     Client c = new Client(newclient, ClientDisconnected, ReceivedClientData, TerminalSignal, Encoding);
-                    // Added from the accept thread while ClientDisconnected removes under a lock
-                    // on the list from client threads.
-                    clientList.AddLast(c);
+                    // Added from the accept thread under the same lock ClientDisconnected uses
+                    // when removing from client threads.
+                    lock (clientList)
+                        clientList.AddLast(c);
                     Console.WriteLine(c.IP + " connected");
                 }
             }
@@ -118,13 +119,13 @@ namespace AuroraEngine
                 if (err.TargetSite.Name != "Accept") throw err;
             }
 
-            // Handlers owned by a Windows Forms control are marshalled to its UI thread; Invoke
-            // blocks the accept thread until they finish.
+            // Handlers owned by a Windows Forms control are marshalled to its UI thread; BeginInvoke
+            // does not wait for them, so a Stop joining from the UI thread can complete.
             if (ServerClosed != null)
                 foreach (EventHandler en in ServerClosed.GetInvocationList())
                     if (en.Target is System.Windows.Forms.Control)
                     {
-                        ((System.Windows.Forms.Control)en.Target).Invoke(en, new object[] { this });
+                        ((System.Windows.Forms.Control)en.Target).BeginInvoke(en, new object[] { this, null });
                     }
                     else
                     {
@@ -168,7 +169,9 @@ namespace AuroraEngine
         {
             // Copied first because Close fires ClientDisconnected, which removes entries from the
             // list being walked.
-            Client[] loopClient = clientList.ToArray();
+            Client[] loopClient;
+            lock (clientList)
+                loopClient = clientList.ToArray();
             foreach (Client clnt in loopClient)
                 clnt.Close();
         }
@@ -181,7 +184,9 @@ namespace AuroraEngine
         {
             // Works on a copy so clients disconnecting mid-broadcast do not change the list being
             // enumerated; a client that is no longer connected is skipped by its own WriteLine.
-            Client[] loopClient = clientList.ToArray();
+            Client[] loopClient;
+            lock (clientList)
+                loopClient = clientList.ToArray();
             foreach (Client clnt in loopClient)
                 clnt.WriteLine(value);
         }
