@@ -34,6 +34,11 @@ namespace ZalleDor
         /// after each backup run.
         /// </summary>
         private static string ADIFDataFull = "";
+        /// <summary>
+        /// Serialises backup runs so the timer's thread and the UI thread (on closing, or before
+        /// records are removed) do not share the buffers above at the same time.
+        /// </summary>
+        private static readonly object backupLock = new object();
 
         
         /// <summary>
@@ -42,32 +47,38 @@ namespace ZalleDor
         /// </summary>
         public static void BackupOnClose()
         {
-            if (needToBackup == true)
+            lock (backupLock)
             {
-                if (backupOnClose == true) PrimaryBackup();
-                if (userBackupOption == true) UserSelectedBackup();
-                ADIFDataFull = "";
+                if (needToBackup == true)
+                {
+                    if (backupOnClose == true) PrimaryBackup();
+                    if (userBackupOption == true) UserSelectedBackup();
+                    ADIFDataFull = "";
+                }
             }
         }
 
         public static void PrimaryBackup()
         {
-            try
+            lock (backupLock)
             {
-                // Folder name is the current year, e.g. Backup\2024, so old years stay separate.
-                ApplicationPath.CreateDirectory(MainWorker.userPathSettings + "\\Backup\\" + System.DateTime.Now.ToString("yyyy"));
-                if (ApplicationPath.DirectoryExists(MainWorker.userPathSettings + "\\Backup\\" + System.DateTime.Now.ToString("yyyy")))
+                try
                 {
-                    BuildADIFStringForBackup();
-                    // File name carries the minute, e.g. 2024-03-05-1432.adi, so two backups in
-                    // the same minute target the same name.
-                    FileFunctions.WriteAsciiFile(ADIFDataFull, MainWorker.userPathSettings + "\\Backup\\" + System.DateTime.Now.ToString("yyyy")
-                    + "\\" + System.DateTime.Now.ToString("yyyy-MM-dd-HHmm") + ".adi", true);
+                    // Folder name is the current year, e.g. Backup\2024, so old years stay separate.
+                    ApplicationPath.CreateDirectory(MainWorker.userPathSettings + "\\Backup\\" + System.DateTime.Now.ToString("yyyy"));
+                    if (ApplicationPath.DirectoryExists(MainWorker.userPathSettings + "\\Backup\\" + System.DateTime.Now.ToString("yyyy")))
+                    {
+                        BuildADIFStringForBackup();
+                        // File name carries the minute, e.g. 2024-03-05-1432.adi, so two backups in
+                        // the same minute target the same name.
+                        FileFunctions.WriteAsciiFile(ADIFDataFull, MainWorker.userPathSettings + "\\Backup\\" + System.DateTime.Now.ToString("yyyy")
+                        + "\\" + System.DateTime.Now.ToString("yyyy-MM-dd-HHmm") + ".adi", true);
+                    }
                 }
-            }
-            catch
-            {
+                catch
+                {
 
+                }
             }
         }
 
@@ -160,22 +171,25 @@ namespace ZalleDor
 
         private static void BackupBackgroundThread()
         {
-            if (needToBackup == true)
+            lock (backupLock)
             {
-                if (primaryBackupOption == true)
+                if (needToBackup == true)
                 {
-                    // Cleared before writing, so a contact logged during the write sets the flag
-                    // again and is caught next time.
-                    needToBackup = false;
-                    PrimaryBackup();
-                }
+                    if (primaryBackupOption == true)
+                    {
+                        // Cleared before writing, so a contact logged during the write sets the flag
+                        // again and is caught next time.
+                        needToBackup = false;
+                        PrimaryBackup();
+                    }
 
-                if (userBackupOption == true)
-                {
-                    needToBackup = false;
-                    UserSelectedBackup();
+                    if (userBackupOption == true)
+                    {
+                        needToBackup = false;
+                        UserSelectedBackup();
+                    }
+                    ADIFDataFull = "";
                 }
-                ADIFDataFull = "";
             }
 
         }
