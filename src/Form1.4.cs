@@ -525,7 +525,15 @@ namespace ZalleDor
                     }
                 }
             }
-            catch { }
+            catch (Exception Error)
+            {
+                if (!fileTimer.Enabled)
+                {
+                    lblDialogue.Text = "";
+                    MessageBox.Show(Error.Message + "\r\n\r\nError refreshing the log file.");
+                    fileTimer.Enabled = true;
+                }
+            }
         }
 
         #endregion File Actions
