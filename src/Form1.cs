@@ -304,7 +304,7 @@ namespace ZalleDor
                         MainWorker.PostEnterProcessingTCP(this, txtEntryCall, txtEntryFrequency);
                     }
                     // GET records arrive one at a time during a full reload after CLEAR. Each
-                    // record keeps the key the server sent, and the counter follows the last key
+                    // record keeps the key the server sent, and the counter follows the highest key
                     // received. The display is refreshed only once LIST arrives.
                     if (Transaction == "GET")
                     {
@@ -312,7 +312,7 @@ namespace ZalleDor
                         qso = NetworkLogging.CreateQSORecord(data);
                         QSOList.QSOlist.Add(qso);
                         MainWorker.CCounter = QSOList.QSOlist.Count;
-                        MainWorker.LastLoadedPrimaryKeyNumberIncrement = qso.fldPrimaryKey;
+                        if (qso.fldPrimaryKey > MainWorker.LastLoadedPrimaryKeyNumberIncrement) MainWorker.LastLoadedPrimaryKeyNumberIncrement = qso.fldPrimaryKey;
                     }
                     // CLEAR starts a full reload. The timers stay off and the keys reset to 0
                     // until LIST turns the timers back on.
@@ -365,8 +365,7 @@ namespace ZalleDor
                         FormFunctions.SetTimerEnableSafe(this, tmrTCPCheckRequest, false);
 
                         // If the key does not parse, qRecordint is 0, and no record is removed
-                        // unless one has key 0. The score reduction below would then fail on a
-                        // null record, and the error message would report it.
+                        // unless one has key 0. The score reduction below is then skipped.
                         string s = data; int qRecordint = -1;
                         bool validKey = int.TryParse(s, out qRecordint);
 
@@ -392,8 +391,11 @@ namespace ZalleDor
                             MainWorker.LastLoadedPrimaryKey = 0;
                             MainWorker.LastLoadedPrimaryKeyNumberIncrement = 0;
                         }
-                        MainWorker.ReduceScoreTotalsForPartialUpdateFromFile(recordToDelete.fldModeContest);
-                        MainWorker.TotalContactPoints -= recordToDelete.fldPoints;
+                        if (recordToDelete != null)
+                        {
+                            MainWorker.ReduceScoreTotalsForPartialUpdateFromFile(recordToDelete.fldModeContest);
+                            MainWorker.TotalContactPoints -= recordToDelete.fldPoints;
+                        }
                         UpdateMultiplierListsOnLoad();
                         ColorSectionsWorkedOnLoad();
                         UpdateScoreLabels();

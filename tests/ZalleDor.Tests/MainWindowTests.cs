@@ -326,6 +326,13 @@ namespace ZalleDor.Tests
                 Assert.Equal("W5XYZ", QSOList.QSOlist.Single().fldCall);
                 Assert.Equal("W5XYZ", list.Items.Cast<ListViewItem>().Single().SubItems[4].Text);
                 Assert.Equal("1", Text(f, "lblQSO1"));
+
+                // A delete from the server for a contact that this client does not hold leaves its refresh timers running.
+                NetworkLogging.TCPNetworkLogging = NetworkLogging.TCPNetworkClient = true;
+                try { typeof(Form1).GetMethod("NetworkTransactionFromServer", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { "hostS", "DELETE", "999" }); }
+                finally { NetworkLogging.TCPNetworkLogging = NetworkLogging.TCPNetworkClient = false; }
+                Assert.True(Field<System.Windows.Forms.Timer>(f, "fileTimer").Enabled && Field<System.Windows.Forms.Timer>(f, "tmrTCPCheckRequest").Enabled);
+                Assert.Equal("W5XYZ", QSOList.QSOlist.Single().fldCall);
             });
         }
 
