@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using AuroraEngine;
 using System.Diagnostics;
 using System.Timers;
+using System.Globalization;
 
 namespace ZalleDor
 {
@@ -391,6 +392,8 @@ namespace ZalleDor
                     // Each record is written without waiting for a reply, so the success message
                     // below only means the records were sent.
                     Send(AddDirect.ToString());
+                    if (!APIClient.Connected)
+                        throw new Exception("The connection closed after " + x + " of " + QSOList.QSOlist.Count + " records were sent.");
                 }
 
                 //Force a save and recalc
@@ -671,7 +674,7 @@ namespace ZalleDor
                     }
                 }
                 
-                Double.TryParse(tmpString, out Result);
+                Double.TryParse(tmpString, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out Result);
 
                 return Result;
             }
