@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using System.Globalization;
 using System.Speech.Synthesis;
 using System.Threading;
 using System.Runtime.InteropServices;
@@ -535,14 +536,14 @@ namespace ZalleDor
                     // post-contest mode the typed date and time are used instead.
                     if (!PostContestMode)
                     {
-                        t.fldDateStr = n.ToString("yyyy/MM/dd");
+                        t.fldDateStr = n.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
                         t.fldTimeOnStr = lblTimeUTC.Text;
                     }
                     else
                     {
                         // Convert.ToDateTime throws on a date it cannot parse.
                         DateTime dTime = Convert.ToDateTime(txtEntryDate.Text);
-                        t.fldDateStr = dTime.ToString("yyyy/MM/dd"); //This is ADIF standard.
+                        t.fldDateStr = dTime.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture); //This is ADIF standard.
                         t.fldTimeOnStr = txtEntryTimeOn.Text;
                     }
                     t.fldTimeOffStr = txtEntryTimeOff.Text;

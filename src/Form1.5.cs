@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Windows.Forms;
+using System.Globalization;
 
 namespace ZalleDor
 {
@@ -266,7 +267,7 @@ namespace ZalleDor
             // Show the user the current time and UTC time.
             lblTimeRegular.Text = DateTime.Now.ToString("h:mm:ss");
             lblAMPM.Text = DateTime.Now.ToString("tt");
-            lblTimeUTC.Text = DateTime.UtcNow.ToString("HH:mm:ss");
+            lblTimeUTC.Text = DateTime.UtcNow.ToString("HH:mm:ss", CultureInfo.InvariantCulture);
         }
         /// <summary>
         /// Example: 3725 elapsed seconds become a TimeSpan of 1:02:05 before formatting.

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using System.Globalization;
 using System.Drawing;
 using AuroraEngine;
 using System.IO.Ports;
@@ -1123,11 +1124,11 @@ namespace ZalleDor
 
                 DateTime ndate = DateTime.UtcNow;
                 if (date.Length > 0) DateTime.TryParse(date, out ndate);
-                date = ndate.ToString("yyyy/MM/dd");
+                date = ndate.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
 
                 ndate = DateTime.UtcNow;
                 if (time.Length > 0) DateTime.TryParse(time, out ndate);
-                time = ndate.ToString("HH:mm:ss");
+                time = ndate.ToString("HH:mm:ss", CultureInfo.InvariantCulture);
 
                 string checkTime = time;
                 if (checkTime.Length > 5) checkTime = checkTime.Substring(0, 5);

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Collections.Concurrent;
+using System.Globalization;
 
 namespace ZalleDor
 {
@@ -72,7 +73,7 @@ namespace ZalleDor
             if (qso.fldDateStr.Length > 0) DateTime.TryParse(qso.fldDateStr, out valueToParse);
             // Dates are stored as "yyyy/MM/dd" whatever form arrived, for example "3/7/2020"
             // becomes "2020/03/07" under a US culture.
-            qso.fldDateStr = valueToParse.ToString("yyyy/MM/dd");
+            qso.fldDateStr = valueToParse.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
             qso.fldFists = StringFunctions.ParseFieldInXMLRecord(data, "fldFists");
             qso.fldFrequency = StringFunctions.ParseFieldInXMLRecord(data, "fldFrequency");
             qso.fldFuture1 = StringFunctions.ParseFieldInXMLRecord(data, "fldFuture1");
@@ -133,7 +134,7 @@ namespace ZalleDor
             // As with the date, an empty time becomes the current UTC time and unparsable text
             // gives 00:00:00. The result is always stored in 24-hour "HH:mm:ss".
             if (qso.fldTimeOnStr.Length > 0) DateTime.TryParse(qso.fldTimeOnStr, out valueToParse);
-            qso.fldTimeOnStr = valueToParse.ToString("HH:mm:ss");
+            qso.fldTimeOnStr = valueToParse.ToString("HH:mm:ss", CultureInfo.InvariantCulture);
             qso.fldTransmitterID = StringFunctions.ParseFieldInXMLRecord(data, "fldTransmitterID");
             ParsingNow = false;
             return qso;
@@ -247,11 +248,10 @@ namespace ZalleDor
                         System.Threading.Thread.Sleep(100);
                         x++;
                     }
+                    // Guards only the AddRecord call. Reconciling the log afterwards runs without this
+                    // flag.
+                    AddingNow = true;
                 }
-
-                // Guards only the AddRecord call. Reconciling the log afterwards runs without this
-                // flag.
-                AddingNow = true;
 
                 MainWorker.AddRecord(qso, 0);
                 

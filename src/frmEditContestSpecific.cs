@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using System.Globalization;
 
 namespace ZalleDor
 {
@@ -83,7 +84,7 @@ namespace ZalleDor
                 QSO.fldBand = band.Length > 0 ? band : txtBand.Text;
                 QSO.fldMode = txtMode.Text.ToUpper();
                 QSO.fldModeContest = RigInterface.PH_CWorDig(QSO.fldMode);
-                QSO.fldDateStr = Convert.ToDateTime(txtDate.Text).ToString("yyyy/MM/dd");
+                QSO.fldDateStr = Convert.ToDateTime(txtDate.Text).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
                 QSO.fldTimeOnStr = txtTimeOn.Text;
                 QSO.fldRstS = txtRstS.Text;
                 QSO.fldRstR = txtRstR.Text;
