@@ -2269,7 +2269,12 @@ namespace ZalleDor
                 }
             }
             catch
-            { }
+            {
+                FrequencyModeSwitch = 0;
+                readWriteSwitch = 0;
+                if (aTimer != null && PollingRig)
+                    aTimer.Enabled = true;
+            }
         }
 
         public static void ChangeMode(double qfrequencyChange, string ModeToChangeTo)
@@ -2935,8 +2940,12 @@ namespace ZalleDor
                     aTimer.Enabled = true;
                 }
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                if (aTimer != null && PollingRig)
+                    aTimer.Enabled = true;
+                MessageBox.Show(ex.Message, "Unable to Send Rig Command", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
         }
 
         public static void TuneVFOFromKeypress(string direction, bool FineTune = false)
