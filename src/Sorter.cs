@@ -30,10 +30,11 @@ namespace ZalleDor
             }
             if (NumericSort)
             {
-                // float.Parse uses the current culture and throws on empty or non-numeric text,
-                // which stops the sort.
-                float fl1 = float.Parse(l1.SubItems[Column].Text);
-                float fl2 = float.Parse(l2.SubItems[Column].Text);
+                // float.TryParse uses the current culture; empty or non-numeric text counts as NaN,
+                // which sorts before every number.
+                float fl1, fl2;
+                if (!float.TryParse(l1.SubItems[Column].Text, out fl1)) fl1 = float.NaN;
+                if (!float.TryParse(l2.SubItems[Column].Text, out fl2)) fl2 = float.NaN;
 
                 if (Order == SortOrder.Ascending)
                 {
