@@ -218,6 +218,7 @@ namespace ZalleDor
                     if (s.Substring(i, 1) != "\\" && s.Substring(i, 1) != "/") fileName = s.Substring(i, 1) + fileName;
                      else return fileName;
                 }
+                return fileName;
             }
             catch { }
             return "";
@@ -1267,8 +1268,8 @@ namespace ZalleDor
                     oldSign = (char)(readCharacter + shift);
 
                     //Checking whether the new character is within the character set
-                    if (oldSign < begin)
-                        oldSign = (char)((end + 1) - (begin - oldSign));
+                    if (readCharacter + shift < begin)
+                        oldSign = (char)((end + 1) - (begin - (readCharacter + shift)));
 
                     decryptedString.Append(oldSign.ToString());
                 }
