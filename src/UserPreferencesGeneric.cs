@@ -95,6 +95,12 @@ namespace ZalleDor
                 field = preferenceData.Substring(spos + 3, epos - (spos + 3));
                 ending = "</" + field + ">";
                 pos = preferenceData.IndexOf(ending, epos);
+                if (pos == -1)
+                {
+                    // No closing tag for this field, so the search goes on after its opening tag.
+                    sstart = epos + 1;
+                    continue;
+                }
 
                 // Example: a closing tag "</AB>" at index 20 moves the search to index 25.
                 sstart = pos + ending.Length;
