@@ -277,11 +277,11 @@ namespace ZalleDor
                 // thread starts, or that thread would take it as an echo.
                 _serialPort.Write(new byte[] { 0x00, ADMIN_OPEN }, 0, 2);
                 byte version = (byte)_serialPort.ReadByte();
-                // wk_loaddefaults tests WKVersion, which is only updated on the next lines. At
-                // this point it still holds the value from before this open (0 after CloseWinkey).
-                SetWinkeyDefaults();
+                // wk_loaddefaults tests WKVersion, so the version is stored before the defaults
+                // are sent.
                 Winkey.WinkeyOpen = true;
                 Winkey.WKVersion = version;
+                SetWinkeyDefaults();
                 _readThreadContinue = true;
 
                 // From here on, every byte the keyer sends is read only by this thread.
@@ -317,15 +317,16 @@ namespace ZalleDor
         /// <summary>
         /// Reader loop that sorts each incoming byte into a status, speed-pot or echo byte. Read
         /// timeouts and other exceptions are swallowed, so the loop only ends when
-        /// _readThreadContinue goes false.
+        /// _readThreadContinue goes false or the port is replaced by a new open.
         /// </summary>
         public static void Read()
         {
-            while (_readThreadContinue)
+            SerialPort port = _serialPort;
+            while (_readThreadContinue && port == _serialPort)
             {
                 try
                 {
-                    byte received = (byte)_serialPort.ReadByte();
+                    byte received = (byte)port.ReadByte();
                     // parse the byte stream
 
                     if ((received & 0xC0) == 0xC0) // top 2 bits of 2 indicates a status byte
@@ -572,10 +573,12 @@ namespace ZalleDor
 
         /// <summary>
         /// Polls the keyer status every 50 ms on a timer thread and raises CompletedWKSending once
-        /// it reads 0. Each call makes a new timer.
+        /// it reads 0. Each call makes a new timer and disposes the one before it.
         /// </summary>
         public static void StartTimerForCompleteNotification()
         {
+            if (aTimer != null)
+                aTimer.Dispose();
             // Create a timer with a 50 millisecond interval.
             aTimer = new System.Timers.Timer(50);
             // Hook up the Elapsed event for the timer. 
@@ -837,7 +840,7 @@ namespace ZalleDor
                 if (_serialPort.IsOpen)
                 {
                     WK_1stExtent = value;
-                    _serialPort.Write(new byte[] { ADMIN_CMD, ADMIN_LOADX2MODE, WK_X1mode }, 0, 3);
+                    _serialPort.Write(new byte[] { XTND_CMD, WK_1stExtent }, 0, 2);
                 }
         }
 
@@ -873,7 +876,7 @@ namespace ZalleDor
             if (_serialPort != null)
                 if (_serialPort.IsOpen)
                 {
-                    _serialPort.Write(new byte[] { ADMIN_RESET, ADMIN_SETWK3 }, 0, 2);
+                    _serialPort.Write(new byte[] { ADMIN_CMD, ADMIN_RESET }, 0, 2);
                 }
         }
 

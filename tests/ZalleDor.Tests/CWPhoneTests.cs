@@ -117,9 +117,11 @@ namespace ZalleDor.Tests
             {
                 CW.comPortName = winkey.StandardOutput.ReadLine();
                 new System.Threading.Thread(() => { int c; while ((c = winkey.StandardOutput.Read()) >= 0) lock (keyed) keyed.Append((char)c); }) { IsBackground = true }.Start();
-                CW.KeyingOption = 3; CW.WordsPerMinute = 40;
+                CW.KeyingOption = 3; CW.WordsPerMinute = 40; Winkey.WK_X1mode = 0;
                 Assert.Equal("WK Success!", Winkey.OpenWinkey());
                 Assert.Equal(23, Winkey.WKVersion);
+                // The defaults are sent for the version just read, so a version 23 keyer keeps its X1 mode.
+                Assert.Equal(0, Winkey.WK_X1mode);
                 CW.CallField = "K5ABC"; CW.RSTSentField = "";
                 CW.SendBuffer("$ *!", new Label());
                 WaitFor(() => { lock (keyed) return keyed.ToString() == "K5ABC 5NN"; }, "the keyer to key K5ABC 5NN");
