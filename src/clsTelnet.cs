@@ -227,12 +227,17 @@ namespace ZalleDor
                 while (tcpClient.Connected)
                 {
                     String myCompleteMessage = srReceiver.ReadLine();
-                    // A null line means the stream reached its end; the loop keeps going until
-                    // Connected turns false.
+                    // A null line means the stream reached its end, so the session is closed and
+                    // the loop ends.
                     if (myCompleteMessage != null)
                     {    
                         // Throws if no handler is attached; the catch then closes the connection.
                         newTCPdata(myCompleteMessage);                     
+                    }
+                    else
+                    {
+                        TelnetClose();
+                        break;
                     }
                 }
             }

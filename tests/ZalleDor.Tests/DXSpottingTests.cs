@@ -66,6 +66,9 @@ namespace ZalleDor.Tests
 
                 string t = null;
                 Assert.True(RigTests.Wait(() => t != null || got.TryTake(out t)));
+                // The cluster closing the connection ends the program's session as well.
+                c.Close();
+                Assert.True(RigTests.Wait(() => !w.TelnetEnabled(), 5000), "the session stayed open after the cluster closed it");
                 w.CloseTelnet();
                 // The columns Form1.TCPDataHasArrived cuts, then the filter and the spot list.
                 int frequencyEnd = t.IndexOf(":") > -1 && t.IndexOf(":") < 20 ? t.IndexOf(":") + 1 : 16;
