@@ -275,7 +275,7 @@ namespace ZalleDor
 		private void rbBaud115_Click(object sender, EventArgs e)
 		{
 			ClosePortEvents();
-			RigInterface.baudRate = 11520;
+			RigInterface.baudRate = 115200;
 		}
 
 		private void rbBaud192_Click(object sender, EventArgs e)
@@ -518,9 +518,9 @@ namespace ZalleDor
 				case 9600:
 					this.rbBaud96.Checked = true;
 					break;
-				// 11520 matches the value rbBaud115_Click stores; the two must stay the same for
+				// 115200 matches the value rbBaud115_Click stores; the two must stay the same for
 				// the button to be shown checked.
-				case 11520:
+				case 115200:
 					this.rbBaud115.Checked = true;
 					break;
 				case 14400:
