@@ -856,7 +856,7 @@ namespace ZalleDor
             int tot = 0;
             for (int i = 0, loopTo = QSOStatList.Count - 1; i <= loopTo; i++)
             {
-                if (QSOStatList[i].fldBand.Length > 0)
+                if (QSOStatList[i].fldBand is not null && QSOStatList[i].fldBand.Length > 0)
                     tot += 1;
             }
 
