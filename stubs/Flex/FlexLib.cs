@@ -63,7 +63,7 @@ namespace Flex.Smoothlake.FlexLib
     }
 }
 
-// Form1.7.cs names this namespace; FlexLib's data types would live here.
+// Form1.EntryBoxesAndViewMenu.cs names this namespace; FlexLib's data types would live here.
 namespace FlexData
 {
 }

@@ -53,7 +53,7 @@ namespace ZalleDor.Tests
             MainWorker.AddRecord(Qso("O'NEIL", "2026/03/07", "2300", "2"), 0);
             MainWorker.OpenLogFile(file);
 
-            // The statement the log's Delete runs (Form1.4.cs).
+            // The statement the log's Delete runs (Form1.ModeAndFileMenus.cs).
             AccessDatabaseManager.SendSQLCommandResetCounter(file, "delete from tblcontacts where fldPrimaryKey=" + 1);
             MainWorker.AddRecord(Qso("N5DEF", "2026/03/06", "0005", "3"), 0);
             MainWorker.OpenLogFile(file);
