@@ -239,7 +239,7 @@ namespace ZalleDor
                 var loopTo2 = QStat.Count - 1;
                 for (int j = 0; j <= loopTo2; j++)
                 {
-                    if ((string)QSOList.QSOlist[i].fldBand == (string)QStat[j].fldBand)
+                    if (QSOList.QSOlist[i].fldBand == QStat[j].fldBand)
                     {
                         if (QSOList.QSOlist[i].fldModeContest == "CW")
                         {
@@ -312,19 +312,19 @@ namespace ZalleDor
                 var_str += "\r\n Total Contacts by Band and Mode:\r\n\r\n";
                 string nRow = "";
                 nRow += " Band";
-                nRow += TabRightJustify((string)nRow, "CW", 14);
-                nRow += TabRightJustify((string)nRow, "Phone", 22);
-                nRow += TabRightJustify((string)nRow, "Dig", 30);
-                nRow += TabRightJustify((string)nRow, "Total", 38);
-                nRow += TabRightJustify((string)nRow, "%", 46);
+                nRow += TabRightJustify(nRow, "CW", 14);
+                nRow += TabRightJustify(nRow, "Phone", 22);
+                nRow += TabRightJustify(nRow, "Dig", 30);
+                nRow += TabRightJustify(nRow, "Total", 38);
+                nRow += TabRightJustify(nRow, "%", 46);
                 var_str = var_str + nRow + "\r\n";
                 nRow = "";
                 nRow += " ----";
-                nRow += TabRightJustify((string)nRow, "--", 14);
-                nRow += TabRightJustify((string)nRow, "-----", 22);
-                nRow += TabRightJustify((string)nRow, "---", 30);
-                nRow += TabRightJustify((string)nRow, "-----", 38);
-                nRow += TabRightJustify((string)nRow, "---", 46);
+                nRow += TabRightJustify(nRow, "--", 14);
+                nRow += TabRightJustify(nRow, "-----", 22);
+                nRow += TabRightJustify(nRow, "---", 30);
+                nRow += TabRightJustify(nRow, "-----", 38);
+                nRow += TabRightJustify(nRow, "---", 46);
                 var_str = var_str + nRow + "\r\n";
                 i = 0;
                 var loopTo3 = QStat.Count - 1;
@@ -334,17 +334,17 @@ namespace ZalleDor
                     if (QStat[i].CWTot > 0 | QStat[i].PHTot > 0 | QStat[i].DIGTot > 0)
                     {
                         nRow = "";
-                        nRow += TabRightJustify((string)nRow, QStat[i].fldBand, 5);
-                        nRow += TabRightJustify((string)nRow, QStat[i].CWTot.ToString("N0"), 14);
-                        nRow += TabRightJustify((string)nRow, QStat[i].PHTot.ToString("N0"), 22);
-                        nRow += TabRightJustify((string)nRow, QStat[i].DIGTot.ToString("N0"), 30);
+                        nRow += TabRightJustify(nRow, QStat[i].fldBand, 5);
+                        nRow += TabRightJustify(nRow, QStat[i].CWTot.ToString("N0"), 14);
+                        nRow += TabRightJustify(nRow, QStat[i].PHTot.ToString("N0"), 22);
+                        nRow += TabRightJustify(nRow, QStat[i].DIGTot.ToString("N0"), 30);
                         double total = QStat[i].CWTot + QStat[i].PHTot + QStat[i].DIGTot;
                         // The percentage is taken against all logged contacts rather than the sum
                         // of the three mode columns. The rows therefore add up to 100 only when
                         // every contact has one of the three modes and a listed band.
                         double percent = total / QSOList.QSOlist.Count * 100d;
-                        nRow += TabRightJustify((string)nRow, total.ToString("N0"), 38);
-                        nRow += TabRightJustify((string)nRow, percent.ToString("N0"), 46);
+                        nRow += TabRightJustify(nRow, total.ToString("N0"), 38);
+                        nRow += TabRightJustify(nRow, percent.ToString("N0"), 46);
                         var_str = var_str + nRow + "\r\n";
                     }
                 }
@@ -352,21 +352,21 @@ namespace ZalleDor
                 // last line
                 nRow = "";
                 nRow += " ";
-                nRow += TabRightJustify((string)nRow, "--", 14);
-                nRow += TabRightJustify((string)nRow, "-----", 22);
-                nRow += TabRightJustify((string)nRow, "---", 30);
-                nRow += TabRightJustify((string)nRow, "-----", 38);
-                nRow += TabRightJustify((string)nRow, "---", 46);
+                nRow += TabRightJustify(nRow, "--", 14);
+                nRow += TabRightJustify(nRow, "-----", 22);
+                nRow += TabRightJustify(nRow, "---", 30);
+                nRow += TabRightJustify(nRow, "-----", 38);
+                nRow += TabRightJustify(nRow, "---", 46);
                 var_str = var_str + nRow + "\r\n";
                 nRow = "";
                 nRow += " Total";
-                nRow += TabRightJustify((string)nRow, MainWorker.CWContactCount.ToString("N0"), 14);
-                nRow += TabRightJustify((string)nRow, MainWorker.PHContactCount.ToString("N0"), 22);
-                nRow += TabRightJustify((string)nRow, MainWorker.DIGContactCount.ToString("N0"), 30);
-                nRow += TabRightJustify((string)nRow, QSOList.QSOlist.Count.ToString("N0"), 38);
+                nRow += TabRightJustify(nRow, MainWorker.CWContactCount.ToString("N0"), 14);
+                nRow += TabRightJustify(nRow, MainWorker.PHContactCount.ToString("N0"), 22);
+                nRow += TabRightJustify(nRow, MainWorker.DIGContactCount.ToString("N0"), 30);
+                nRow += TabRightJustify(nRow, QSOList.QSOlist.Count.ToString("N0"), 38);
                 // This row always prints 100, and the mode totals come from MainWorker rather than
                 // from the rows above, so this row is not a sum of the displayed rows.
-                nRow += TabRightJustify((string)nRow, "100", 46);
+                nRow += TabRightJustify(nRow, "100", 46);
                 var_str = var_str + nRow + "\r\n";
                 txtStatData.Text = txtStatData.Text + var_str;
                 Application.DoEvents();
@@ -479,9 +479,9 @@ namespace ZalleDor
                             // and bearing. Because QStat still holds the country counts at this
                             // point, each country's figures are weighted by its number of
                             // contacts.
-                            if (QStat[s].fldBand is not null && QStat[s].fldBand.Length > 0 && (string)QStat[s].fldBand != Variables.userCountry)
+                            if (QStat[s].fldBand is not null && QStat[s].fldBand.Length > 0 && QStat[s].fldBand != Variables.userCountry)
                             {
-                                int countryIndex = CountryList.FindCountryArrayIndexNumber((string)QStat[s].fldBand);
+                                int countryIndex = CountryList.FindCountryArrayIndexNumber(QStat[s].fldBand);
                                 // Countries not found in the country list (index -1) add nothing
                                 // to the miles, the averages or the DX contact count.
                                 if (countryIndex > -1)
@@ -637,7 +637,7 @@ namespace ZalleDor
                     // A county is counted only when the state is exactly two characters and the
                     // county is not empty. The key is the upper-cased state followed by the
                     // county, so the same county name in two states gives two rows.
-                    if ((string)QSOList.QSOlist[i].fldState is object && QSOList.QSOlist[i].fldState.Length == 2 && (string)QSOList.QSOlist[i].fldCountyR is object && QSOList.QSOlist[i].fldCountyR.Length > 0)
+                    if (QSOList.QSOlist[i].fldState is object && QSOList.QSOlist[i].fldState.Length == 2 && QSOList.QSOlist[i].fldCountyR is object && QSOList.QSOlist[i].fldCountyR.Length > 0)
                         CheckAndAdd(QSOList.QSOlist[i].fldState.ToUpper() + " " + QSOList.QSOlist[i].fldCountyR, QStat);
                 }
 
@@ -789,13 +789,13 @@ namespace ZalleDor
                 double percent = QSOStatList[i].CWTot / (double)QSOList.QSOlist.Count * 100.0d;
                 if (justifyLeft)
                 {
-                    sumLine += TabLeftJustify((string)sumLine, QSOStatList[i].CWTot.ToString("N0"), tab);
-                    sumLine += TabLeftJustify((string)sumLine, percent.ToString("N0"), tab + 6);
+                    sumLine += TabLeftJustify(sumLine, QSOStatList[i].CWTot.ToString("N0"), tab);
+                    sumLine += TabLeftJustify(sumLine, percent.ToString("N0"), tab + 6);
                 }
                 else
                 {
-                    sumLine += TabRightJustify((string)sumLine, QSOStatList[i].CWTot.ToString("N0"), tab);
-                    sumLine += TabRightJustify((string)sumLine, percent.ToString("N0"), tab + 6);
+                    sumLine += TabRightJustify(sumLine, QSOStatList[i].CWTot.ToString("N0"), tab);
+                    sumLine += TabRightJustify(sumLine, percent.ToString("N0"), tab + 6);
                 }
 
                 sumtotal = sumtotal + sumLine + "\r\n";
@@ -817,7 +817,7 @@ namespace ZalleDor
             for (int i = 0; i <= loopTo; i++)
             {
                 // The match is exact and case-sensitive, so "oh" and "OH" become separate rows.
-                if ((string)qBand == (string)QSOStatList[i].fldBand)
+                if (qBand == QSOStatList[i].fldBand)
                 {
                     QSOStatList[i].CWTot += 1;
                     bandRecord = true;
@@ -869,7 +869,7 @@ namespace ZalleDor
         {
             // The report is rebuilt from scratch with the new order before the choice is stored
             // for the next time the window opens.
-            if (!(formloading is true))
+            if (!formloading)
             {
                 txtStatData.Text = "";
                 CalculateStatistics();
@@ -879,7 +879,7 @@ namespace ZalleDor
 
         private void rbAlpha_CheckedChanged(object sender, EventArgs e)
         {
-            if (!(formloading is true))
+            if (!formloading)
             {
                 txtStatData.Text = "";
                 CalculateStatistics();
