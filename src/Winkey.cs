@@ -263,7 +263,7 @@ namespace ZalleDor
                 wk_nullcmd();
                 // The admin echo command sends back the byte after it, so a reply of 0x55 shows
                 // that the link and the baud rate agree.
-                _serialPort.Write(new byte[] { 0x00, ADMIN_ECHO, 0x55 }, 0, 3);
+                _serialPort.Write(new byte[] { ADMIN_CMD, ADMIN_ECHO, 0x55 }, 0, 3);
                 System.Threading.Thread.Sleep(250);
                 byte echoResult = (byte)_serialPort.ReadByte();
 
@@ -275,7 +275,7 @@ namespace ZalleDor
 
                 // The admin open reply is a version byte. It must be read here, before the reader
                 // thread starts, or that thread would take it as an echo.
-                _serialPort.Write(new byte[] { 0x00, ADMIN_OPEN }, 0, 2);
+                _serialPort.Write(new byte[] { ADMIN_CMD, ADMIN_OPEN }, 0, 2);
                 byte version = (byte)_serialPort.ReadByte();
                 // wk_loaddefaults tests WKVersion, so the version is stored before the defaults
                 // are sent.

@@ -196,7 +196,7 @@ namespace ZalleDor
 
                             // Get the number of bytes read from the stream.
                             //This blocks if there is no data in the stream to read
-                            lengthRead = networkStream.Read(myReadBuffer, 0, Convert.ToInt32(tcpClient.ReceiveBufferSize));
+                            lengthRead = networkStream.Read(myReadBuffer, 0, tcpClient.ReceiveBufferSize);
                             // ASCII decoding turns any byte above 127, including telnet option
                             // bytes, into '?'.
                             String myCompleteMessage = System.Text.Encoding.ASCII.GetString(myReadBuffer, 0, lengthRead);
