@@ -34,7 +34,7 @@ namespace ZalleDor
         /// Guards the shared command and the creation of connections. The database work in
         /// SendSQLCommand runs outside it.
         /// </summary>
-        private static object SpinLock = new object();
+        private static object DatabaseLock = new object();
 
         //Persistent connection
         public static void OpenAccessPersistentConnection(string filePath)
@@ -107,12 +107,12 @@ namespace ZalleDor
 
             try
             {
-                Monitor.Enter(SpinLock, ref lockTaken);
+                Monitor.Enter(DatabaseLock, ref lockTaken);
                 connection = new OleDbConnection(ConnectionString);
             }
             finally
             {
-                if (lockTaken) Monitor.Exit(SpinLock);
+                if (lockTaken) Monitor.Exit(DatabaseLock);
             }
             cmd = new OleDbCommand();
             cmd.Connection = connection;
@@ -190,12 +190,12 @@ namespace ZalleDor
             bool lockTaken = false;
             try
             {
-                Monitor.Enter(SpinLock, ref lockTaken);
+                Monitor.Enter(DatabaseLock, ref lockTaken);
                 cmd.CommandText = SQLString;
             }
             catch
             {
-                if (lockTaken) Monitor.Exit(SpinLock);
+                if (lockTaken) Monitor.Exit(DatabaseLock);
                 throw;
             }
 
@@ -233,7 +233,7 @@ namespace ZalleDor
             }
             finally
             {
-                if (lockTaken) Monitor.Exit(SpinLock);
+                if (lockTaken) Monitor.Exit(DatabaseLock);
             }
         }
         public static DataSet GetDatasetResetCounter(string ConnectionString, string SQLString)
@@ -259,7 +259,7 @@ namespace ZalleDor
             {
                 // Unlike SendSQLCommand, this holds the lock for the whole fill and for the retry
                 // sleeps. The lock is re-entrant, so the recursive retries do not deadlock.
-                Monitor.Enter(SpinLock, ref lockTaken);
+                Monitor.Enter(DatabaseLock, ref lockTaken);
                 try
                 {
                     //This will assign a connection to the command object
@@ -299,7 +299,7 @@ namespace ZalleDor
             }
             finally
             {
-                if (lockTaken) Monitor.Exit(SpinLock);
+                if (lockTaken) Monitor.Exit(DatabaseLock);
             }
         }
     }

@@ -10,7 +10,7 @@ namespace ZalleDor
     //-------------------- 
     class DupeCheck
     {
-        private static object SpinLock = new Object();
+        private static object DupeCheckLock = new Object();
 
         //--------------------
         //
@@ -117,7 +117,7 @@ namespace ZalleDor
         static int CheckifDupe(string SQLCommand)
         {
             // Serialises database access so two checks never share the Jet connection at once.
-            lock (SpinLock)
+            lock (DupeCheckLock)
             {
                 if (ApplicationPath.FileExists(MainWorker.userPathFile))
                 {

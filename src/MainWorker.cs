@@ -59,7 +59,7 @@ namespace ZalleDor
 
 
         //Shared globals.
-        private static object SpinLock = new object(); //ok to share locks
+        private static object LogFileLock = new object(); //ok to share locks
 
         private static double LastDXFrequencySpotted = 0;
         private static string LastDXCallSpotted = "";
@@ -627,7 +627,7 @@ namespace ZalleDor
             SNSQC(qso.fldStation) + "' , '" + SNSQC(qso.fldTenTen) + "' , '" + SNSQC(qso.fldTimeOffStr) + "' , '" + SNSQC(qso.fldTimeOnStr) + "' , '" +
             SNSQC(qso.fldTransmitterID) + "')";
 
-                lock (SpinLock)
+                lock (LogFileLock)
                 {
                     try
                     {
@@ -716,7 +716,7 @@ namespace ZalleDor
 
             if (NetworkLogging.TCPNetworkLogging && NetworkLogging.TCPNetworkClient) return;
 
-            lock (SpinLock)
+            lock (LogFileLock)
             {
                 lock (QSOList.QSOlist)
                 {
@@ -769,7 +769,7 @@ namespace ZalleDor
 
         public static void UpdateLogFile(string ConnectionString)
         {
-            lock (SpinLock)
+            lock (LogFileLock)
             {
                 lock (QSOList.QSOlist)
                 {
