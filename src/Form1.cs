@@ -248,8 +248,7 @@ namespace ZalleDor
                         // being changed, so a check cannot compare a half-updated count against
                         // the server. It is restarted at the end of each branch.
                         FormFunctions.SetTimerEnableSafe(this, tmrTCPCheckRequest, false);
-                        VariablesQSORecord qso = new VariablesQSORecord();
-                        qso = NetworkLogging.CreateQSORecord(data);
+                        VariablesQSORecord qso = NetworkLogging.CreateQSORecord(data);
 
                         // A new primary key is taken from the running counter rather than from the
                         // incoming record. The CHECK transaction compares this counter with the
@@ -308,8 +307,7 @@ namespace ZalleDor
                     // received. The display is refreshed only once LIST arrives.
                     if (Transaction == "GET")
                     {
-                        VariablesQSORecord qso = new VariablesQSORecord();
-                        qso = NetworkLogging.CreateQSORecord(data);
+                        VariablesQSORecord qso = NetworkLogging.CreateQSORecord(data);
                         QSOList.QSOlist.Add(qso);
                         MainWorker.CCounter = QSOList.QSOlist.Count;
                         if (qso.fldPrimaryKey > MainWorker.LastLoadedPrimaryKeyNumberIncrement) MainWorker.LastLoadedPrimaryKeyNumberIncrement = qso.fldPrimaryKey;
@@ -369,8 +367,7 @@ namespace ZalleDor
                         string s = data; int qRecordint = -1;
                         bool validKey = int.TryParse(s, out qRecordint);
 
-                        VariablesQSORecord recordToDelete = new VariablesQSORecord();
-                        recordToDelete = QSOList.QSOlist.Find(delegate(VariablesQSORecord x)
+                        VariablesQSORecord recordToDelete = QSOList.QSOlist.Find(delegate(VariablesQSORecord x)
                         {
                             return x.fldPrimaryKey == qRecordint;
                         });
@@ -416,8 +413,7 @@ namespace ZalleDor
                         Backup.needToBackup = true;
                         FormFunctions.SetTimerEnableSafe(this, fileTimer, false);
                         FormFunctions.SetTimerEnableSafe(this, tmrTCPCheckRequest, false);
-                        VariablesQSORecord qso = new VariablesQSORecord();
-                        qso = NetworkLogging.CreateQSORecord(data);
+                        VariablesQSORecord qso = NetworkLogging.CreateQSORecord(data);
                         
                         if (!NetworkLogging.TCPNetworkClient)
                         {
@@ -428,8 +424,7 @@ namespace ZalleDor
                             MainWorker.EditExistingRecord(MainWorker.userPathFile, qso, qso.fldPrimaryKey);
                         }
                         
-                        VariablesQSORecord recordToModify = new VariablesQSORecord();
-                        recordToModify = QSOList.QSOlist.Find(delegate(VariablesQSORecord x)
+                        VariablesQSORecord recordToModify = QSOList.QSOlist.Find(delegate(VariablesQSORecord x)
                         {
                             return x.fldPrimaryKey == qso.fldPrimaryKey;
                         });

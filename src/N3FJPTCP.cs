@@ -1093,8 +1093,7 @@ namespace ZalleDor
 
                 if (!excludeDupes || !CheckForDuplicateACLogTransferCriteria(currentRecord))
                 {
-                    VariablesQSORecord addRecord = new VariablesQSORecord();
-                    addRecord = NetworkLogging.CreateQSORecord(currentRecord);
+                    VariablesQSORecord addRecord = NetworkLogging.CreateQSORecord(currentRecord);
                     ADIF.FinalCheckBeforeAdding(ref addRecord);
                     MainWorker.AddRecord(addRecord, stayopen);
                 }
