@@ -93,7 +93,7 @@ namespace ZalleDor
             u.UpdateUserPreferences("Block2", DXFiltering.Block2.ToString());
             u.UpdateUserPreferences("BlockDuplicates", DXFiltering.BlockDuplicates.ToString());
             u.UpdateUserPreferences("ItalicNewMult", DXFiltering.ItalicForNewMult.ToString());
-            u.UpdateUserPreferences("HideHVButton", DXFiltering.ItalicForNewMult.ToString());
+            u.UpdateUserPreferences("HideHVButton", DXFiltering.HideHVButton.ToString());
             u.UpdateUserPreferences("OnlyShowSCP", DXFiltering.OnlyShowSuperCheckPartials.ToString());
             u.UpdateUserPreferences("OnlyOutsideHomeCountry", DXFiltering.OnlyOutsideHomeCountry.ToString());
             u.UpdateUserPreferences("ReturnSubSegmentModesOnDXSpots", DXFiltering.ReturnSubSegmentModesOnDXSpots.ToString());
