@@ -58,6 +58,11 @@ namespace ZalleDor
             cTelnet.newTCPdata += callback;
         }
 
+        public void Unsubscribe(clsTelnet.UpdateLogCallback callback)
+        {
+            cTelnet.newTCPdata -= callback;
+        }
+
         /// <summary>
         /// A spot relayed from another station (LAN Relay) goes to the same subscribers as one
         /// read from the cluster.

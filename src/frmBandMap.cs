@@ -942,6 +942,10 @@ namespace ZalleDor
             UPG.SaveSettingsFile(MainWorker.userPathSettings + "\\DXBandMapSettings.xml");
 
             FormResize.SaveFormLocationAndSize(this, MainWorker.userPathSettings + "\\" + this.Name + ".xml");
+            // The handlers taken on the first tick are let go, so spots and entries no longer
+            // reach the closed form.
+            MainWorker.telnetWorker.Unsubscribe(TCPDataHasArrived);
+            MainWorker.CompletedEnter -= EnterEvent;
         }
 
         private void tmrStartThread_Tick(object sender, EventArgs e)

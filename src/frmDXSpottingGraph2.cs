@@ -160,6 +160,7 @@ namespace ZalleDor
             // Saves the geometry to the same per-form XML path that Load reads, so the two paths
             // must stay in step.
             FormResize.SaveFormLocationAndSize(this,MainWorker.userPathSettings + "\\" +  this.Name + ".xml" , false) ;
+            MainWorker.telnetWorker.Unsubscribe(TCPDataHasArrived);
         }
 
         private void timer1_Tick(object sender, EventArgs e)

@@ -2,8 +2,10 @@ using System;
 using System.Collections.Concurrent;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using ZalleDor;
@@ -102,6 +104,47 @@ namespace ZalleDor.Tests
                 Assert.True(DXFiltering.PassFilter(DateTime.UtcNow, "K5ABC", "14.2500", "", "", "", "W1AW", "K", "", "NA", "", "", "", "", "", ""));
             }
             finally { DXFiltering.GeneralClassOnly = false; }
+
+            // The spotting form's Done saves the hide-button choice under its own key.
+            DXFiltering.HideHVButton = true;
+            DXFiltering.ItalicForNewMult = false;
+            TelnetWorker w = new TelnetWorker();
+            w.StartDXSpottingFormInvisibly();
+            Form spotting = (Form)typeof(TelnetWorker).GetField("fdx", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(w);
+            spotting.Show();
+            SettingsBHelp.C<Button>(spotting, "button1").PerformClick();
+            DXFiltering.HideHVButton = false;
+            UserPreferencesGeneric saved = new UserPreferencesGeneric();
+            saved.LoadSettingsFile(Path.Combine(MainWorker.userPathSettings, "DXSpottingSettings.xml"));
+            Assert.Equal("True", saved.GetUserPerferences("HideHVButton"));
+        }
+
+        /// <summary>How many handlers of the event's delegate belong to the form.</summary>
+        static int Held(object eventField, Form f) => eventField == null ? 0 : ((Delegate)eventField).GetInvocationList().Count(d => d.Target == f);
+
+        [Fact]
+        public void BandMapAndGraphLetGoOfSpotsAndEntriesWhenClosed()
+        {
+            SettingsBHelp.TempPaths();
+            FieldInfo spots = typeof(clsTelnet).GetField("newTCPdata", BindingFlags.NonPublic | BindingFlags.Instance);
+            object telnet = typeof(TelnetWorker).GetField("cTelnet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(MainWorker.telnetWorker);
+            FieldInfo entries = typeof(MainWorker).GetField("CompletedEnter", BindingFlags.NonPublic | BindingFlags.Static);
+            TextBox[] b = Enumerable.Range(0, 10).Select(i => new TextBox()).ToArray();
+            frmBandMap map = new frmBandMap(b[0], b[1], b[2], b[3], b[4], b[5], b[6], b[7], b[8], b[9]);
+            map.Show();
+            // The first tick of the one-second timer takes the handlers.
+            typeof(frmBandMap).GetMethod("tmrSecond_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(map, new object[] { null, EventArgs.Empty });
+            Assert.Equal(1, Held(spots.GetValue(telnet), map));
+            Assert.Equal(1, Held(entries.GetValue(null), map));
+            map.Close();
+            Assert.Equal(0, Held(spots.GetValue(telnet), map));
+            Assert.Equal(0, Held(entries.GetValue(null), map));
+
+            frmDXSpottingGraph2 graph = new frmDXSpottingGraph2();
+            graph.Show();
+            Assert.Equal(1, Held(spots.GetValue(telnet), graph));
+            graph.Close();
+            Assert.Equal(0, Held(spots.GetValue(telnet), graph));
         }
 
         [Fact]
