@@ -44,6 +44,7 @@ namespace ZalleDor
                     try
                     {
                         List < string > d= StringFunctions.ParseCommaDelimitedData(line);
+                        countryExactMatchRequired[countryCounter] = false;
                         if (d[0].Length > 0)
                         {
                             if (d[0].Substring(0, 1) == "=")
@@ -76,7 +77,7 @@ namespace ZalleDor
                     catch (Exception ex)
                     {
                         // Answering Yes skips the bad line; countryCounter was not incremented, so
-                        // the next line overwrites the partly filled slot.
+                        // the next line overwrites the partly filled slot, its "=" flag included.
                         DialogResult LoadError = MessageBox.Show(ex.Message + "\r\n\r\nError processing country file on prefix: " + countryPrefix[countryCounter] + " Record: " + countryCounter + "\r\n\r\nLine Read: " + line + "\r\n\r\n" + filePath + "\r\n\r\nDo you want to continue loading country data?", "Error Reading Country File", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Asterisk);
                         if (LoadError == System.Windows.Forms.DialogResult.No) return;
 

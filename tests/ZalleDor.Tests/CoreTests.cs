@@ -70,6 +70,23 @@ namespace ZalleDor.Tests
         [Fact]
         public void ShippedCountryListsFindTheLongestPrefix()
         {
+            // A bad "=" line is skipped at the prompt; the record loaded into its slot next is not
+            // an exact-match one.
+            string file = Path.Combine(TempDir(), "bad.txt");
+            File.WriteAllLines(file, new[] { "=K5BAD,Bad", "K,USA,NA,91.87,37.53,*,08,05" });
+            Timer yes = new Timer { Interval = 100 };
+            yes.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
+                if (box != null) box.DialogResult = DialogResult.Yes;
+            };
+            yes.Start();
+            CountryList.OpenCountryListFile(file);
+            yes.Dispose();
+            int at = 0, end = 0; byte hit = 0;
+            CountryList.CountryLookup("K5ABC", CountryList.countryPrefix, CountryList.countryCounter, ref at, ref end, ref hit);
+            Assert.Equal(1, hit);
+
             LoadCountries("cqwwpre3.txt");
             LoadCountries();   // a second load starts from empty tables
             Assert.Equal(32, CountryList.countryNameUnique.Length);
