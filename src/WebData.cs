@@ -69,12 +69,11 @@ namespace ZalleDor
                 req.Credentials = CredentialCache.DefaultCredentials;
                 HttpWebResponse res = (HttpWebResponse)req.GetResponse();
                 Stream strm = res.GetResponseStream();
-                StreamReader sr = new StreamReader(strm, Encoding.GetEncoding(EncodingType));
-                string s = sr.ReadToEnd();
-                // The body is decoded and then re-encoded with the same encoding, so bytes not
-                // valid in it are not returned unchanged.
-                Byte[] b = Encoding.GetEncoding(EncodingType).GetBytes(s);
-                sr.Close();
+                // The body's bytes are returned as they came, whatever the encoding.
+                MemoryStream ms = new MemoryStream();
+                strm.CopyTo(ms);
+                Byte[] b = ms.ToArray();
+                strm.Close();
                 res.Close();
                 return b;
             }
@@ -171,6 +170,7 @@ namespace ZalleDor
             Stream memStream = new System.IO.MemoryStream();
 
             byte[] boundarybytes = System.Text.Encoding.ASCII.GetBytes("\r\n--" + boundary + "\r\n");
+            byte[] trailerbytes = System.Text.Encoding.ASCII.GetBytes("\r\n--" + boundary + "--\r\n");
 
             string formdataTemplate = "\r\n--" + boundary + "\r\nContent-Disposition: form-data; name=\"{0}\";\r\n\r\n{1}";
             foreach (string key in nvc.Keys)
@@ -203,9 +203,10 @@ namespace ZalleDor
                     memStream.Write(buffer, 0, bytesRead);
                 }
 
-                // Each file is followed by an opening boundary, never a closing one ending in
-                // "--".
-                memStream.Write(boundarybytes, 0, boundarybytes.Length);
+                // Each file but the last is followed by an opening boundary; the last by the
+                // closing one ending in "--".
+                byte[] after = i < files.Length - 1 ? boundarybytes : trailerbytes;
+                memStream.Write(after, 0, after.Length);
                 fileStream.Close();
             }
 
