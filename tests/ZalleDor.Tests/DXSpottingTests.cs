@@ -114,6 +114,7 @@ namespace ZalleDor.Tests
             spotting.Show();
             SettingsBHelp.C<Button>(spotting, "button1").PerformClick();
             DXFiltering.HideHVButton = false;
+            DXFiltering.ItalicForNewMult = true;
             UserPreferencesGeneric saved = new UserPreferencesGeneric();
             saved.LoadSettingsFile(Path.Combine(MainWorker.userPathSettings, "DXSpottingSettings.xml"));
             Assert.Equal("True", saved.GetUserPerferences("HideHVButton"));
