@@ -32,10 +32,10 @@ namespace ZalleDor
         public static void OpenCountryListFile(string filePath)
         {
             // A reload starts from empty tables; the unique-name list was shrunk by the last load.
+            // Each slot's "=" flag is cleared as its line is read.
             countryCounter = 0;
             countryCounterUnique = 0;
             countryNameUnique = new string[countryName.Length];
-            Array.Clear(countryExactMatchRequired, 0, countryExactMatchRequired.Length);
             try
             {
                 var lines = FileFunctions.ReadAsciiFile(filePath, true);
